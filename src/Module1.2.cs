@@ -416,7 +416,7 @@ internal partial class Module1
 	/// binary value. It returns true only if every step succeeded.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static bool dgg()
+	internal static bool RestoreFactoryPassword()
 	{
 		// The hash is computed before the try block. Nothing in dge is inside this method's catch.
 		byte[] value = dge("1673");

@@ -247,6 +247,25 @@ internal partial class Module1
         MessageBox.Show(ErrorMessage, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
 
+    /// <summary>
+    /// The same error box for a caller that is not on the GUI thread: it is shown on a thread of
+    /// its own, so the caller goes on without waiting for OK.
+    /// </summary>
+    internal static void Print_Error_Message_Threaded(string ErrorMessage)
+    {
+        new System.Threading.Thread(() => Module1.ErrorMessage(ErrorMessage)) { IsBackground = true }.Start();
+    }
+
+    internal static bool IsGlobalLoggerAvailable()
+    {
+        return MR300_SWDL.GlobalObjects.GlobalLogger != null;
+    }
+
+    internal static void InitGlobalLogger()
+    {
+        MR300_SWDL.GlobalObjects.GlobalLogger = new MR300_SWDL.MR300_400_Logger();
+    }
+
     internal static void InvalidateFileCRC()
     {
         ats = false;
@@ -266,7 +285,7 @@ internal partial class Module1
     /// Windows Forms needs a single-threaded apartment on the UI thread, which STAThread provides.
     /// </summary>
     [STAThread]
-    internal static int main(string[] args)
+    internal static int Main(string[] args)
     {
         try
         {
@@ -1309,7 +1328,11 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool CheckPassword(string Password)
     {
-        // Returns false without touching the registry when dgf() reports false.
+        // A new machine has no password stored yet: the factory password is stored first, once.
+        if (!dgf())
+        {
+            RestoreFactoryPassword();
+        }
         if (dgf())
         {
             // The entered password goes through dge before comparison. The registry value

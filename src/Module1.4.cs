@@ -36,37 +36,37 @@ internal partial class Module1
 		}
 		catch (ArgumentException)
 		{
-			eov("ConvertBlackAndWhiteLogo : path is a zero-length string, contains only white space, or contains one or more invalid characters as defined by InvalidPathChars.");
+			ErrorMessage("ConvertBlackAndWhiteLogo : path is a zero-length string, contains only white space, or contains one or more invalid characters as defined by InvalidPathChars.");
 			return false;
 		}
 		catch (PathTooLongException)
 		{
-			eov("ConvertBlackAndWhiteLogo : The specified path, file name, or both exceed the system-defined maximum length. For example, on Windows-based platforms, paths must be less than 248 characters, and file names must be less than 260 characters.");
+			ErrorMessage("ConvertBlackAndWhiteLogo : The specified path, file name, or both exceed the system-defined maximum length. For example, on Windows-based platforms, paths must be less than 248 characters, and file names must be less than 260 characters.");
 			return false;
 		}
 		catch (DirectoryNotFoundException)
 		{
-			eov("ConvertBlackAndWhiteLogo : The specified path is invalid (for example, it is on an unmapped drive). ");
+			ErrorMessage("ConvertBlackAndWhiteLogo : The specified path is invalid (for example, it is on an unmapped drive). ");
 			return false;
 		}
 		catch (IOException)
 		{
-			eov("ConvertBlackAndWhiteLogo : An I/O error occurred while opening the file.");
+			ErrorMessage("ConvertBlackAndWhiteLogo : An I/O error occurred while opening the file.");
 			return false;
 		}
 		catch (UnauthorizedAccessException)
 		{
-			eov("ConvertBlackAndWhiteLogo : UnauthorizedAccessException");
+			ErrorMessage("ConvertBlackAndWhiteLogo : UnauthorizedAccessException");
 			return false;
 		}
 		catch (NotSupportedException)
 		{
-			eov("ConvertBlackAndWhiteLogo : path is in an invalid format.");
+			ErrorMessage("ConvertBlackAndWhiteLogo : path is in an invalid format.");
 			return false;
 		}
 		catch (SecurityException)
 		{
-			eov("ConvertBlackAndWhiteLogo : The caller does not have the required permission.");
+			ErrorMessage("ConvertBlackAndWhiteLogo : The caller does not have the required permission.");
 			return false;
 		}
 		// Files over 491520 bytes (480 x 1024) are rejected before conversion. The dialog here is
@@ -79,7 +79,7 @@ internal partial class Module1
 			MessageBox.Show(text, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return false;
 		}
-		if (!epd(image, ref width, ref height, fileBuffer))
+		if (!FileToBmp(image, ref width, ref height, fileBuffer))
 		{
 			return false;
 		}
@@ -1290,7 +1290,7 @@ internal partial class Module1
 		byte[] packedData = new byte[500];
 		BITMAPINFOHEADER infoHeader = new BITMAPINFOHEADER();
 		// On failure image is left untouched, and the caller's buffer is not written either.
-		if (!exu(FileBuffer, ref packedData, ref infoHeader))
+		if (!epc(FileBuffer, ref packedData, ref infoHeader))
 		{
 			return false;
 		}

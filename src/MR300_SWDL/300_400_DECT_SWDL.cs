@@ -159,4 +159,162 @@ namespace MR300_SWDL
     public string sMR300_LOGO_Path_And_File;
     public string sMR400_LOGO_Path_And_File;
   }
+
+  /// <summary>
+  /// Handset family; the values are the handset-type byte stored in the handset EEPROM.
+  /// </summary>
+  public enum eHandsetType
+  {
+    E_NONE = 0,
+    eUnknown = E_NONE,
+    E_300_Handset = 3,
+    eElderix300 = E_300_Handset,
+    MR300_DECT = E_300_Handset,
+    E_400_Handset = 4,
+    eElderix400 = E_400_Handset,
+    MR400_DECT = E_400_Handset,
+    DIGIOUR_700_HANDSET = E_400_Handset
+  }
+
+  /// <summary>
+  /// One handset, or a run of handsets upgraded one after the other.
+  /// </summary>
+  public enum ePhoneMultiplicity
+  {
+    E_SINGLE_HANDSET = 0,
+    NO_MULTIPLICITY = E_SINGLE_HANDSET,
+    SINGLE_PHONE = E_SINGLE_HANDSET,
+    Single = E_SINGLE_HANDSET,
+    eZERO = E_SINGLE_HANDSET,
+    E_MULTIPLE_HANDSETS = 1,
+    SINGLE_UPGRADE = E_MULTIPLE_HANDSETS,
+    MULTIPLE_PHONE = E_MULTIPLE_HANDSETS,
+    eONE = E_MULTIPLE_HANDSETS
+  }
+
+  public enum eFunctionType
+  {
+    eNXP_DL_UPGRADE_SOFTWARE,
+    E_SOFTWARE_UPGRADE = eNXP_DL_UPGRADE_SOFTWARE,
+    eNXP_DL_UPGRADE_LOGO,
+    E_LOGO_UPGRADE = eNXP_DL_UPGRADE_LOGO,
+    eNXP_DL_SEARCH_REPLACE_PARK,
+    E_PARK_PARI_UPGRADE = eNXP_DL_SEARCH_REPLACE_PARK,
+    eNXP_DL_READ_HANDSET_DATA,
+    E_READ_HANDSET_INFORMATION = eNXP_DL_READ_HANDSET_DATA,
+    eNXP_DL_DUMP_FLASH_TO_SCREEN,
+    MEMORY_DUMP_TO_SCREEN = eNXP_DL_DUMP_FLASH_TO_SCREEN,
+    eNXP_DL_DUMP_FLASH_TO_FILE,
+    MEMORY_DUMP_TO_FILE = eNXP_DL_DUMP_FLASH_TO_FILE,
+    eNXP_DL_WRITE_FLASH,
+    WriteFlashMemory = eNXP_DL_WRITE_FLASH,
+    eNXP_DL_COMBINE_AND_UPGRADE_SOFTWARE_AND_LOGO,
+    eNXP_DL_COMBINE_AND_UPGRADE_SOFTWARE_AND_PARK,
+    eNXP_DL_COMBINE_AND_UPGRADE_LOGO_AND_PARK,
+    eNXP_DL_COMBINE_AND_UPGRADE_LOGO_SW_AND_PARK,
+    eNXP_DL_COMPLETE,
+    TYPE_SW_DOWNLOAD = eNXP_DL_COMPLETE,
+    MULTIPLE_DELETE_AND_DOWNLOAD = eNXP_DL_COMPLETE
+  }
+
+  /// <summary>
+  /// Only SUCCESS and FAILURE end an operation and give the menus back.
+  /// </summary>
+  public enum eHandsetOperationStatus
+  {
+    HS_OPERATION_STATUS_NONE,
+    HS_OPERATION_STATUS_PENDING,
+    eOPERATION_IN_PROGRESS = HS_OPERATION_STATUS_PENDING,
+    HS_OPERATION_STATUS_SUCCESS,
+    eOPERATION_FINISHED = HS_OPERATION_STATUS_SUCCESS,
+    HANDSET_OPERATION_COMPLETE = HS_OPERATION_STATUS_SUCCESS,
+    HS_OPERATION_STATUS_FAILURE,
+    eOPERATION_FAILED = HS_OPERATION_STATUS_FAILURE,
+    HANDSET_OPERATION_ABORT = HS_OPERATION_STATUS_FAILURE,
+    HANDSET_UNLOCKED = HS_OPERATION_STATUS_FAILURE
+  }
+
+  public enum eHandsetConnectionStatus
+  {
+    eIDLE,
+    CONN_STATUS_HANDSET_CONNECTED,
+    eATTACHED = CONN_STATUS_HANDSET_CONNECTED
+  }
+
+  public enum MR300_Mem_Function
+  {
+    E_MEM_DUMP_FILE,
+    eDumpMemToFile = E_MEM_DUMP_FILE,
+    E_MEM_DUMP_SCREEN,
+    eDumpMemToScreen = E_MEM_DUMP_SCREEN,
+    E_MEM_WR_FLASH,
+    eWriteFlashMem = E_MEM_WR_FLASH
+  }
+
+  /// <summary>
+  /// Index into the five-entry PARK arrays.
+  /// </summary>
+  public enum eHandsetPARKType
+  {
+    PARK_1 = 0,
+    PARK_2 = 1,
+    PARK_3 = 2,
+    PARK_4 = 3,
+    PARK_5 = 4
+  }
+
+  /// <summary>
+  /// The selected firmware compared with the handset's own.
+  /// </summary>
+  public enum eFirmwareComparison
+  {
+    HS_SEL_FW_LOWER_THAN_HS_FW,
+    HS_SEL_FW_EQUALS_HS_FW,
+    HS_SEL_FW_HIGHER_THAN_HS_FW
+  }
+
+  public enum eManagerState
+  {
+    eDATA_LINK_MANAGER_DEFAULT,
+    eDATA_LINK_MANAGER_TX,
+    eDATA_LINK_MANAGER_DISPOSED
+  }
+
+  public enum eCommandTXState
+  {
+    eDATA_LINK_MANAGER_TX_CMD_DEFAULT,
+    eDATA_LINK_MANAGER_TX_CMD_WAIT_ACKNOWLEDGE
+  }
+
+  public enum eDownloadFirmwareState
+  {
+    eDATA_LINK_MANAGER_DL_FW_ERASE,
+    eDATA_LINK_MANAGER_DL_FW_DOWNLOAD,
+    eDATA_LINK_MANAGER_DL_FW_VERIFY
+  }
+
+  public enum eDownloadLogoState
+  {
+    eDATA_LINK_MANAGER_READ_DATA_SECTOR,
+    eDATA_LINK_MANAGER_READ_DATA_SAVE_SECTOR,
+    eDATA_LINK_MANAGER_ERASE_DATA_SECTOR,
+    eDATA_LINK_MANAGER_WRITE_DATA_SAVE_SECTOR,
+    eDATA_LINK_MANAGER_VERIFY_DATA_SAVE_SECTOR_FOR_TRANSFER,
+    eDATA_LINK_MANAGER_WRITE_DATA_SECTOR,
+    eDATA_LINK_MANAGER_VERIFY_DATA_SECTOR_FOR_TRANSFER,
+    eDATA_LINK_MANAGER_VERIFY_DL_CCIT_CHECKSUM
+  }
+
+  public enum eReadHandsetDataState
+  {
+    eDATA_LINK_MANAGER_GET_ADDRESS,
+    eDATA_LINK_MANAGER_GET_VERSION,
+    eDATA_LINK_MANAGER_GET_CHECKSUMS,
+    eDATA_LINK_MANAGER_GET_FLASH_TYPE,
+    eDATA_LINK_MANAGER_GET_HANDSET_TYPE,
+    eDATA_LINK_MANAGER_GET_SELECTED_SYSTEM,
+    eDATA_LINK_MANAGER_GET_RADIO_REGIONAL_SETTING,
+    eDATA_LINK_MANAGER_GET_PSN,
+    eDATA_LINK_MANAGER_GET_PARKS
+  }
 }

@@ -578,7 +578,7 @@ namespace MR300_SWDL
 				this.PortSelectionTimer.Start();
 
 				// Raise error
-				Module1.Print_Error_Message("(CODE W001) " + sResetLinkManagerMessage);
+				Module1.ErrorMessage("(CODE W001) " + sResetLinkManagerMessage);
 			}
 			catch (Exception e)
 			{
@@ -766,7 +766,7 @@ namespace MR300_SWDL
 					{
 						// A firmware file is set for this type of handset...
 						if (!Module1.Check_Firmware_and_LOGO_Compatibility(this.CurrentlyConnectedHandset, ref this.ParameterSetupControl1.CurrentSetupParameters.sMR400_Binary_File.FirmwareInformation))
-							Module1.Print_Error_Message("(CODE W003) The currently configured firmware file is not compatible with 400 DECT handsets.");
+							Module1.ErrorMessage("(CODE W003) The currently configured firmware file is not compatible with 400 DECT handsets.");
 					}
 					else
 					{
@@ -2303,7 +2303,7 @@ namespace MR300_SWDL
                     // Known devices are picked up by the port selection timer; only report anything else.
 					if ((sLocalKeyname.Contains(sHIDBuildPath) == false) && (sLocalKeyname.Contains(sHIDBuildPathUnregistered) == false))
                     {
-                        Module1.Print_Error_Message("(CODE W006) " + sLocalKeyname  + " : Unregistered CP2102 device connected - please use production equipment with Product ID 0x8215.");
+                        Module1.ErrorMessage("(CODE W006) " + sLocalKeyname  + " : Unregistered CP2102 device connected - please use production equipment with Product ID 0x8215.");
                         GlobalObjects.GlobalLogger.Log_Error(sLocalKeyname.ToString() + " connected.","Form1::OnDeviceChange");
                     }
  
@@ -2323,7 +2323,7 @@ namespace MR300_SWDL
                     }
 					else
 					{
-						Module1.Print_Error_Message("(CODE W007) " + sLocalKeyname + " : Unknown device disconnected.");
+						Module1.ErrorMessage("(CODE W007) " + sLocalKeyname + " : Unknown device disconnected.");
 						GlobalObjects.GlobalLogger.Log_Error(sLocalKeyname + " disconnected.","Form1::OnDeviceChange");
 					}
 

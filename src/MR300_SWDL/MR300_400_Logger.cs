@@ -36,7 +36,7 @@ namespace MR300_SWDL
                 // so the size check always finds an existing, read-only file.
                 if (!File.Exists("History.LOG")){
 
-                    Static.Log_Debug("(CODE W010) File not found: '" + "History.LOG" + "' -> automatically creating new file.");
+                    Log_Debug("(CODE W010) File not found: '" + "History.LOG" + "' -> automatically creating new file.");
                     
                     //* STREAMWRITER OBJECT WITH HISTORY LOG FILE FOR MAIN DIRECTORY STARTUP*   
                     swHistoryLogWriter = File.CreateText("History.LOG");
@@ -98,12 +98,12 @@ namespace MR300_SWDL
             catch (UnauthorizedAccessException) {
                 //* THE CALLER DOES NOT HAVE THE REQUIRED PERMISSION.
                 Log_Error("UnauthorizedAccessException - the caller does not have the required permission.", "MR300_400_Logger::Log_History_New_Handset");
-                Static.Log("(CODE E006) UnauthorizedAccessException : You do not have access permission on the '" + "History.LOG" + "' file. A possible solution is to have an administrator of this computer delete this file.");
+                Module1.ErrorMessage("(CODE E006) UnauthorizedAccessException : You do not have access permission on the '" + "History.LOG" + "' file. A possible solution is to have an administrator of this computer delete this file.");
                 try{
                     File.Delete("History.LOG");
-                    Static.Log_Debug("(CODE W002) '" + "History.LOG" + "' deleted automatically.");
+                    Log_Debug("(CODE W002) '" + "History.LOG" + "' deleted automatically.");
                 }catch (UnauthorizedAccessException){
-                    Static.Log("(CODE E006) '" + "History.LOG" + "' NOT deleted automatically -> please delete this file, connect a handset and restart the application.");
+                    Module1.ErrorMessage("(CODE E006) '" + "History.LOG" + "' NOT deleted automatically -> please delete this file, connect a handset and restart the application.");
                 }
             }
             catch (ArgumentException) {
@@ -111,7 +111,7 @@ namespace MR300_SWDL
                 //* CONTAINS ONE OR MORE INVALID CHARACTERS AS DEFINED BY
                 //* InvalidPathChars.
                 Log_Error("ArgumentException - path is a zero-length string, contains only white space, or contains one or more invalid characters as defined by InvalidPathChars. ", "MR300_400_Logger::Log_History_New_Handset");
-                Static.Log("(CODE E007) ArgumentException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E007) ArgumentException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
             }
             catch (PathTooLongException) {
                 //* THE SPECIFIED PATH, FILE NAME, OR BOTH EXCEED THE SYSTEM-DEFINED 
@@ -119,22 +119,22 @@ namespace MR300_SWDL
                 //* PATHS MUST BE LESS THAN 248 CHARACTERS, AND FILE NAMES MUST
                 //* BE LESS THAN 260 CHARACTERS.
                 Log_Error("PathTooLongException - the specified path, file name, or both exceed the system-defined maximum length. For example, on Windows-based platforms, paths must be less than 248 characters, and file names must be less than 260 characters.", "MR300_400_Logger::Log_History_New_Handset");
-                Static.Log("(CODE E008) PathTooLongException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E008) PathTooLongException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
             }
             catch (DirectoryNotFoundException) {
                 //* THE SPECIFIED PATH IS INVALID, SUCH AS BEING ON AN UNMAPPED DRIVE.
                 Log_Error("DirectoryNotFoundException - the specified path is invalid, such as being on an unmapped drive.", "MR300_400_Logger::Log_History_New_Handset");
-                Static.Log("(CODE E009) DirectoryNotFoundException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E009) DirectoryNotFoundException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
             }
             catch (FileNotFoundException) {
                 //* THE FILE SPECIFIED IN PATH WAS NOT FOUND.
                 Log_Error("FileNotFoundException - the file specified in path was not found.", "MR300_400_Logger::Log_History_New_Handset");
-                Static.Log("(CODE E010) FileNotFoundException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E010) FileNotFoundException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
             }
             catch (NotSupportedException) {
                 //* PATH IS IN AN INVALID FORMAT.
                 Log_Error("NotSupportedException - path is in an invalid format.", "MR300_400_Logger::Log_History_New_Handset");
-                Static.Log("(CODE E011) NotSupportedException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E011) NotSupportedException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
             } 
 
         }
@@ -158,7 +158,7 @@ namespace MR300_SWDL
                 // is therefore created the same way.
                 if (!File.Exists("History.LOG")){
                     
-                    Static.Log_Debug("(CODE W010) File not found: '" + "History.LOG" + "' -> automatically creating new file.");
+                    Log_Debug("(CODE W010) File not found: '" + "History.LOG" + "' -> automatically creating new file.");
                     //* STREAMWRITER OBJECT WITH HISTORY LOG FILE FOR MAIN DIRECTORY STARTUP*   
                     swHistoryLogWriter = File.CreateText("History.LOG");
                     dtmLogDate = System.DateTime.Now;
@@ -212,12 +212,12 @@ namespace MR300_SWDL
            catch (UnauthorizedAccessException) {
                 //* THE CALLER DOES NOT HAVE THE REQUIRED PERMISSION.
                 Log_Error("UnauthorizedAccessException - the caller does not have the required permission.", "MR300_400_Logger::Log_History");
-                Static.Log("(CODE E006) UnauthorizedAccessException : You do not have access permission on the '" + "History.LOG" + "' file. A possible solution is to have an administrator of this computer delete this file.");
+                Module1.ErrorMessage("(CODE E006) UnauthorizedAccessException : You do not have access permission on the '" + "History.LOG" + "' file. A possible solution is to have an administrator of this computer delete this file.");
                 try{
                     File.Delete("History.LOG");
-                    Static.Log_Debug("(CODE W002) '" + "History.LOG" + "' deleted automatically.");
+                    Log_Debug("(CODE W002) '" + "History.LOG" + "' deleted automatically.");
                 }catch (UnauthorizedAccessException){
-                    Static.Log("(CODE E006) '" + "History.LOG" + "' NOT deleted automatically -> please delete this file, connect a handset and restart the application.");
+                    Module1.ErrorMessage("(CODE E006) '" + "History.LOG" + "' NOT deleted automatically -> please delete this file, connect a handset and restart the application.");
                 }
             }
             catch (ArgumentException) {
@@ -225,7 +225,7 @@ namespace MR300_SWDL
                 //* CONTAINS ONE OR MORE INVALID CHARACTERS AS DEFINED BY
                 //* InvalidPathChars.
                 Log_Error("ArgumentException - path is a zero-length string, contains only white space, or contains one or more invalid characters as defined by InvalidPathChars. ", "MR300_400_Logger::Log_History");
-                Static.Log("(CODE E007) ArgumentException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E007) ArgumentException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
             }
             catch (PathTooLongException) {
                 //* THE SPECIFIED PATH, FILE NAME, OR BOTH EXCEED THE SYSTEM-DEFINED 
@@ -233,22 +233,22 @@ namespace MR300_SWDL
                 //* PATHS MUST BE LESS THAN 248 CHARACTERS, AND FILE NAMES MUST
                 //* BE LESS THAN 260 CHARACTERS.
                 Log_Error("PathTooLongException - the specified path, file name, or both exceed the system-defined maximum length. For example, on Windows-based platforms, paths must be less than 248 characters, and file names must be less than 260 characters.", "MR300_400_Logger::Log_History");
-                Static.Log("(CODE E008) PathTooLongException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E008) PathTooLongException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
             }
             catch (DirectoryNotFoundException) {
                 //* THE SPECIFIED PATH IS INVALID, SUCH AS BEING ON AN UNMAPPED DRIVE.
                 Log_Error("DirectoryNotFoundException - the specified path is invalid, such as being on an unmapped drive.", "MR300_400_Logger::Log_History");
-                Static.Log("(CODE E009) DirectoryNotFoundException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E009) DirectoryNotFoundException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
             }
             catch (FileNotFoundException) {
                 //* THE FILE SPECIFIED IN PATH WAS NOT FOUND.
                 Log_Error("FileNotFoundException - the file specified in path was not found.", "MR300_400_Logger::Log_History");
-                Static.Log("(CODE E010) FileNotFoundException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E010) FileNotFoundException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
             }
             catch (NotSupportedException) {
                 //* PATH IS IN AN INVALID FORMAT.
                 Log_Error("NotSupportedException - path is in an invalid format.", "MR300_400_Logger::Log_History");
-                Static.Log("(CODE E011) NotSupportedException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E011) NotSupportedException : the file '" + "History.LOG" + "' path is incorrect/corrupt/invalid.");
             } 
 
         }
@@ -338,17 +338,17 @@ namespace MR300_SWDL
 
             }catch (DirectoryNotFoundException){
                 Log_Error("DirectoryNotFoundException - The specified directory does not exist.", "MR300_400_Logger::Log_Error");
-                Static.Log("(CODE E009) DirectoryNotFoundException : the file '" + "Error.LOG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E009) DirectoryNotFoundException : the file '" + "Error.LOG" + "' path is incorrect/corrupt/invalid.");
             } catch (UnauthorizedAccessException){
-                Static.Log("(CODE E006) UnauthorizedAccessException : You do not have access permission on the '" + "Error.LOG" + "' file. A possible solution is to have an administrator of this computer delete the current LOG file.");
+                Module1.ErrorMessage("(CODE E006) UnauthorizedAccessException : You do not have access permission on the '" + "Error.LOG" + "' file. A possible solution is to have an administrator of this computer delete the current LOG file.");
                 try{
                     File.Delete("Error.LOG");
-                    Static.Log_Debug("(CODE W002) '" + "Error.LOG" + "' deleted automatically.");
+                    Log_Debug("(CODE W002) '" + "Error.LOG" + "' deleted automatically.");
                 }catch (UnauthorizedAccessException){
-                    Static.Log("(CODE E006) '" + "Error.LOG" + "' NOT deleted automatically -> please delete this file.");
+                    Module1.ErrorMessage("(CODE E006) '" + "Error.LOG" + "' NOT deleted automatically -> please delete this file.");
                 }
             }catch (Exception){
-                Static.Log("(CODE E006) Exception : There is an error with the '" + "Error.LOG" + "' path/file.");
+                Module1.ErrorMessage("(CODE E006) Exception : There is an error with the '" + "Error.LOG" + "' path/file.");
             }
         }
 
@@ -505,12 +505,12 @@ namespace MR300_SWDL
             }catch (UnauthorizedAccessException){
                 //* THE CALLER DOES NOT HAVE THE REQUIRED PERMISSION.
                 Log_Error("UnauthorizedAccessException - the caller does not have the required permission.", "MR300_400_Logger::SaveConfigParametersToFile");
-                Static.Log("(CODE E006) The current logged on Windows user does not have access permissions for the application to save setup information in the file '" + "Setup.CONFIG" + "'.");
+                Module1.ErrorMessage("(CODE E006) The current logged on Windows user does not have access permissions for the application to save setup information in the file '" + "Setup.CONFIG" + "'.");
                 try{
                     File.Delete("Setup.CONFIG");
-                    Static.Log_Debug("(CODE W002) '" + "Setup.CONFIG" + "' deleted automatically -> reconfiguring setup will recreate the file.");
+                    Log_Debug("(CODE W002) '" + "Setup.CONFIG" + "' deleted automatically -> reconfiguring setup will recreate the file.");
                 }catch (UnauthorizedAccessException){
-                    Static.Log("(CODE E006) '" + "Setup.CONFIG" + "' NOT deleted automatically -> please delete this file and reconfigure 'Setup' to recreate the file.");
+                    Module1.ErrorMessage("(CODE E006) '" + "Setup.CONFIG" + "' NOT deleted automatically -> please delete this file and reconfigure 'Setup' to recreate the file.");
                 }
                 return false; 
             	
@@ -519,7 +519,7 @@ namespace MR300_SWDL
             	//* CONTAINS ONE OR MORE INVALID CHARACTERS AS DEFINED BY
             	//* InvalidPathChars.
                 Log_Error("ArgumentException - path is a zero-length string, contains only white space, or contains one or more invalid characters as defined by InvalidPathChars. ", "MR300_400_Logger::SaveConfigParametersToFile");
-                Static.Log("Argument Exception : the configuration file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("Argument Exception : the configuration file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
                 return false;
             	
             }catch (PathTooLongException){
@@ -528,25 +528,25 @@ namespace MR300_SWDL
             	//* PATHS MUST BE LESS THAN 248 CHARACTERS, AND FILE NAMES MUST
             	//* BE LESS THAN 260 CHARACTERS.
                 Log_Error("PathTooLongException - the specified path, file name, or both exceed the system-defined maximum length. For example, on Windows-based platforms, paths must be less than 248 characters, and file names must be less than 260 characters.", "MR300_400_Logger::SaveConfigParametersToFile");
-                Static.Log("(CODE E008) PathTooLongException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E008) PathTooLongException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
                 return false;
             	
             }catch (DirectoryNotFoundException){
             	//* THE SPECIFIED PATH IS INVALID, SUCH AS BEING ON AN UNMAPPED DRIVE.
                 Log_Error("DirectoryNotFoundException - the specified path is invalid, such as being on an unmapped drive.", "MR300_400_Logger::SaveConfigParametersToFile");
-                Static.Log("(CODE E009) DirectoryNotFoundException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E009) DirectoryNotFoundException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
                 return false;
 
             }catch (FileNotFoundException){ 
             	//* THE FILE SPECIFIED IN PATH WAS NOT FOUND.
                 Log_Error("FileNotFoundException - the file specified in path was not found.", "MR300_400_Logger::SaveConfigParametersToFile");
-                Static.Log("(CODE E010) FileNotFoundException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E010) FileNotFoundException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
                 return false;
 
             }catch (NotSupportedException){ 
             	//* PATH IS IN AN INVALID FORMAT.
                 Log_Error("NotSupportedException - path is in an invalid format.", "MR300_400_Logger::SaveConfigParametersToFile");
-                Static.Log("(CODE E011) NotSupportedException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E011) NotSupportedException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
                 return false;
             }  
             
@@ -634,19 +634,19 @@ namespace MR300_SWDL
                         // a file with only MR3_BP and MR3_L gives x = 2.
                         if ((x > 0) && (x != 4)){
                             Log_Error("Setup.CONFIG" + " corrupted (possibly by user).","MR300_400_Logger::LoadConfigParamsFromFile");
-                            Static.Log_Debug("(CODE W012) Setup configuration file '" + "Setup.CONFIG" + "' corrupted - please reconfigure setup information.");
+                            Log_Debug("(CODE W012) Setup configuration file '" + "Setup.CONFIG" + "' corrupted - please reconfigure setup information.");
                         }
                     }
             }
                 catch (UnauthorizedAccessException){
                 //* THE CALLER DOES NOT HAVE THE REQUIRED PERMISSION.
                 Log_Error("UnauthorizedAccessException - the caller does not have the required permission.", "MR300_400_Logger::LoadConfigParamsFromFile");
-                Static.Log("(CODE E006) The current logged on Windows user does not have access permissions for the application to read setup information from the file '" + "Setup.CONFIG" + "'.");
+                Module1.ErrorMessage("(CODE E006) The current logged on Windows user does not have access permissions for the application to read setup information from the file '" + "Setup.CONFIG" + "'.");
                 try{
                     File.Delete("Setup.CONFIG");
-                    Static.Log_Debug("(CODE W002) '" + "Setup.CONFIG" + "' deleted automatically -> reconfiguring setup will recreate the file.");
+                    Log_Debug("(CODE W002) '" + "Setup.CONFIG" + "' deleted automatically -> reconfiguring setup will recreate the file.");
                 }catch (UnauthorizedAccessException){
-                    Static.Log("(CODE E006) '" + "Setup.CONFIG" + "' NOT deleted automatically -> please delete this file and reconfigure 'Setup' to recreate the file.");
+                    Module1.ErrorMessage("(CODE E006) '" + "Setup.CONFIG" + "' NOT deleted automatically -> please delete this file and reconfigure 'Setup' to recreate the file.");
                 }
             }
             catch (ArgumentException){
@@ -654,7 +654,7 @@ namespace MR300_SWDL
             	//* CONTAINS ONE OR MORE INVALID CHARACTERS AS DEFINED BY
             	//* InvalidPathChars.
                 Log_Error("ArgumentException - path is a zero-length string, contains only white space, or contains one or more invalid characters as defined by InvalidPathChars. ", "MR300_400_Logger::LoadConfigParamsFromFile");
-                Static.Log("(CODE E007) ArgumentException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E007) ArgumentException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
             }
             catch (PathTooLongException){
             	//* THE SPECIFIED PATH, FILE NAME, OR BOTH EXCEED THE SYSTEM-DEFINED 
@@ -662,22 +662,22 @@ namespace MR300_SWDL
             	//* PATHS MUST BE LESS THAN 248 CHARACTERS, AND FILE NAMES MUST
             	//* BE LESS THAN 260 CHARACTERS.
                 Log_Error("PathTooLongException - the specified path, file name, or both exceed the system-defined maximum length. For example, on Windows-based platforms, paths must be less than 248 characters, and file names must be less than 260 characters.", "MR300_400_Logger::LoadConfigParamsFromFile");
-                Static.Log("(CODE E008) PathTooLongException : the File '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E008) PathTooLongException : the File '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
             }
             catch (DirectoryNotFoundException){
             	//* THE SPECIFIED PATH IS INVALID, SUCH AS BEING ON AN UNMAPPED DRIVE.
                 Log_Error("DirectoryNotFoundException - the specified path is invalid, such as being on an unmapped drive.", "MR300_400_Logger::LoadConfigParamsFromFile");
-                Static.Log("(CODE E009) DirectoryNotFoundException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E009) DirectoryNotFoundException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
             }
             catch (FileNotFoundException){ 
             	//* THE FILE SPECIFIED IN PATH WAS NOT FOUND.
                 Log_Error("FileNotFoundException - the file specified in path was not found.", "MR300_400_Logger::LoadConfigParamsFromFile");
-                Static.Log("(CODE E010) FileNotFoundException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E010) FileNotFoundException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
             }
             catch (NotSupportedException){ 
             	//* PATH IS IN AN INVALID FORMAT.
                 Log_Error("NotSupportedException - path is in an invalid format.", "MR300_400_Logger::LoadConfigParamsFromFile");
-                Static.Log("(CODE E011) NotSupportedException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
+                Module1.ErrorMessage("(CODE E011) NotSupportedException : the file '" + "Setup.CONFIG" + "' path is incorrect/corrupt/invalid.");
             }              
             
         }
@@ -730,7 +730,7 @@ namespace MR300_SWDL
                 //'Beep Tone
                 Console.Beep();
 
-                Static.MessageBeep(128);
+                Module1.MessageBeep(128);
                 // The message box is modal, so the delete and recreate below wait until the user
                 // presses OK. Nothing has been lost from the file at that point.
                 System.Windows.Forms.MessageBox.Show(iBuf, "* WARNING *",

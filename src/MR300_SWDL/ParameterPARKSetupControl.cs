@@ -1134,7 +1134,7 @@ namespace MR300_SWDL
                 }
                 catch (Exception)
                 {
-                    Module1.eum("(CODE W009) PARK number must be entered in octal format.");
+                    Module1.WarningMessage("(CODE W009) PARK number must be entered in octal format.");
                     e.Cancel = true;
                 }
             }

@@ -223,7 +223,7 @@ namespace MR300_SWDL
                         if (sMR400FirmwareFileToDownload.Filename== "To be configured...")
                         {
                             bCombined_Software = false;
-                            Module1.ShowMessage("(CODE W022) No firmware set for 400 DECT Handset. Please configure 400 DECT Handset firmware. Software Upgrade abandoned");
+                            Module1.WarningMessage("(CODE W022) No firmware set for 400 DECT Handset. Please configure 400 DECT Handset firmware. Software Upgrade abandoned");
                         }
                     }
                     else
@@ -231,7 +231,7 @@ namespace MR300_SWDL
                         if (sMR300FirmwareFileToDownload.Filename == "To be configured...")
                         {
                             bCombined_Software = false;
-                            Module1.ShowMessage("(CODE W022) No firmware set for 300 DECT Handset. Please configure 300 DECT Handset firmware. Software Upgrade abandoned");
+                            Module1.WarningMessage("(CODE W022) No firmware set for 300 DECT Handset. Please configure 300 DECT Handset firmware. Software Upgrade abandoned");
                         }
                     }
                 }
@@ -271,7 +271,7 @@ namespace MR300_SWDL
                         {
                             if (sMR400FirmwareFileToDownload.Filename== "To be configured...")
                             {
-                                Module1.ShowMessage("(CODE W022) No firmware set for 400 DECT Handset. Please configure 400 DECT Handset firmware. Software Upgrade abandoned");
+                                Module1.WarningMessage("(CODE W022) No firmware set for 400 DECT Handset. Please configure 400 DECT Handset firmware. Software Upgrade abandoned");
                                 bFirmwareConfigured = false;
                             }
                         }
@@ -279,7 +279,7 @@ namespace MR300_SWDL
                         {
                             if (sMR300FirmwareFileToDownload.Filename == "To be configured...")
                             {
-                                Module1.ShowMessage("(CODE W022) No firmware set for 300 DECT Handset. Please configure 300 DECT Handset firmware. Software Upgrade abandoned");
+                                Module1.WarningMessage("(CODE W022) No firmware set for 300 DECT Handset. Please configure 300 DECT Handset firmware. Software Upgrade abandoned");
                                 bFirmwareConfigured = false;
                             }
                         }
@@ -369,7 +369,7 @@ namespace MR300_SWDL
                             }  
                             else
                             {
-                                Module1.DebugOutput("(CODE 012) CheckFileIntegrity FAILED for " + sMR300FirmwareFileToDownload.Filename);
+                                GlobalObjects.GlobalLogger.Log_Debug("(CODE 012) CheckFileIntegrity FAILED for " + sMR300FirmwareFileToDownload.Filename);
                                 return false;
                             }
                         }
@@ -385,7 +385,7 @@ namespace MR300_SWDL
                             }
                             else
                             {
-                                Module1.DebugOutput("(CODE 012) CheckFileIntegrity FAILED for " + sMR400FirmwareFileToDownload.Filename);
+                                GlobalObjects.GlobalLogger.Log_Debug("(CODE 012) CheckFileIntegrity FAILED for " + sMR400FirmwareFileToDownload.Filename);
                                 return false;
                             }
                         }
@@ -397,7 +397,7 @@ namespace MR300_SWDL
                         if (bMR300FirmwareFileNeedsLoading)
                         {
                             byte byteTemp = CurrentHandsetParameters.HandsetType;
-                            Module1.ShowMessage("(CODE W017) Incorrect handset attached -> the type as read from the handset ( 0x" + byteTemp.ToString("X") +
+                            Module1.WarningMessage("(CODE W017) Incorrect handset attached -> the type as read from the handset ( 0x" + byteTemp.ToString("X") +
                                 " ) is unknown therefore no suitable firmware file can be chosen -> 300 DECT firmware file used by default.");
                             baFirmwareFileBuffer = File.ReadAllBytes(sMR300FirmwareFileToDownload.Filename);
                             GlobalObjects.GlobalLogger.Log_Error("Unable to select a firmware file as the handset type as read from the handset is unknown.", "SerialLinkManager::UploadDataToHandsetFlash");
@@ -1630,17 +1630,17 @@ namespace MR300_SWDL
             catch (System.IO.IOException)
             {
                 GlobalObjects.GlobalLogger.Log_Error("IOException.", "SerialLinkManager::OnSerialDataRX");
-                Module1.DebugOutput("OnSerialDataRX - IOException");
+                GlobalObjects.GlobalLogger.Log_Debug("OnSerialDataRX - IOException");
             }
             catch (System.FormatException)
             {
                 GlobalObjects.GlobalLogger.Log_Error("FormatException", "SerialLinkManager::OnSerialDataRX");
-                Module1.DebugOutput("OnSerialDataRX - FormatException");
+                GlobalObjects.GlobalLogger.Log_Debug("OnSerialDataRX - FormatException");
             }
             catch (System.Exception)
             {
                 GlobalObjects.GlobalLogger.Log_Error("Exception.", "SerialLinkManager::OnSerialDataRX");
-                Module1.DebugOutput("OnSerialDataRX - Exception");
+                GlobalObjects.GlobalLogger.Log_Debug("OnSerialDataRX - Exception");
             }
         }
 
@@ -1699,35 +1699,35 @@ namespace MR300_SWDL
                 }
                 catch (System.IO.IOException)
                 {
-                    Module1.DebugOutput("OnTick - IOException caught.");
+                    GlobalObjects.GlobalLogger.Log_Debug("OnTick - IOException caught.");
                     GlobalObjects.GlobalLogger.Log_Error("IOException caught.", "SerialLinkManager::OnTick");
                 }
                 catch (System.FormatException)
                 {
-                    Module1.DebugOutput("OnTick - FormatException caught.");
+                    GlobalObjects.GlobalLogger.Log_Debug("OnTick - FormatException caught.");
                     GlobalObjects.GlobalLogger.Log_Error("FormatException caught.", "SerialLinkManager::OnTick");
                 }
                 catch (System.ArgumentOutOfRangeException ArOutOfRangeExc)
                 {
-                    Module1.DebugOutput("OnTick - ArgumentOutOfRangeException caught.");
+                    GlobalObjects.GlobalLogger.Log_Debug("OnTick - ArgumentOutOfRangeException caught.");
                     GlobalObjects.GlobalLogger.Log_Error("ArgumentOutOfRangeException : " + ArOutOfRangeExc.Message, "SerialLinkManager::OnTick");
                     GlobalObjects.GlobalLogger.Log_Error(ArOutOfRangeExc.StackTrace, "");
                 }
                 catch (System.Reflection.TargetInvocationException TargInvoExc)
                 {
-                    Module1.DebugOutput("OnTick - TargetInvocationException caught.");
+                    GlobalObjects.GlobalLogger.Log_Debug("OnTick - TargetInvocationException caught.");
                     GlobalObjects.GlobalLogger.Log_Error("TargetInvocationException : " + TargInvoExc.Message, "SerialLinkManager::OnTick");
                     GlobalObjects.GlobalLogger.Log_Error(TargInvoExc.StackTrace, "");
                 }
                 catch (System.InvalidOperationException InvalidOpExc)
                 {
-                    Module1.DebugOutput("OnTick - InvalidOperationException caught.");
+                    GlobalObjects.GlobalLogger.Log_Debug("OnTick - InvalidOperationException caught.");
                     GlobalObjects.GlobalLogger.Log_Error("InvalidOperationException : " + InvalidOpExc.Message, "SerialLinkManager::OnTick");
                     GlobalObjects.GlobalLogger.Log_Error(InvalidOpExc.StackTrace, "");
                 }
                 catch (System.Exception)
                 {
-                    Module1.DebugOutput("OnTick - Exception caught.");
+                    GlobalObjects.GlobalLogger.Log_Debug("OnTick - Exception caught.");
                     GlobalObjects.GlobalLogger.Log_Error("Exception caught.", "SerialLinkManager::OnTick");
                 }
                 finally { syncPointOnTick = 0; }
@@ -1872,12 +1872,12 @@ namespace MR300_SWDL
                             if (MsgCodeFromReceivedMsg == 0x11)
                             {
                                 GlobalObjects.GlobalLogger.Log_Error("FLASH READ KO RECEIVED [ 0x" + MsgCodeFromReceivedMsg.ToString("X") + " ]: FLASH read failed.", "SerialLinkManager::ProcessBufferedSerialDataRX");
-                                Module1.DebugOutput("A FLASH read failed. Retrying...");
+                                GlobalObjects.GlobalLogger.Log_Debug("A FLASH read failed. Retrying...");
                             }
                             else
                             {
                                 GlobalObjects.GlobalLogger.Log_Error("COMMAND KO RECEIVED [ 0x" + MsgCodeFromReceivedMsg.ToString("X") + " ]: Command failed.", "SerialLinkManager::ProcessBufferedSerialDataRX");
-                                Module1.DebugOutput("A Command message failed. Retrying...");
+                                GlobalObjects.GlobalLogger.Log_Debug("A Command message failed. Retrying...");
                             }
                         }
                         else if (MsgCodeFromReceivedMsg == (byte)0x15) // NACK means Handset says checksum is bad.
@@ -2720,7 +2720,7 @@ namespace MR300_SWDL
                     // the real amount.
                     if (iSize != iPending)
                     {
-                        Module1.DebugOutput("Length of data received = " + iSize + ". Length of data expected = " + iPending);
+                        GlobalObjects.GlobalLogger.Log_Debug("Length of data received = " + iSize + ". Length of data expected = " + iPending);
                         GlobalObjects.GlobalLogger.Log_Error("Length of data received = " + iSize + ". Length of data expected = " + iBytesToTransferPending, "SerialLinkManager::UpdateGUI");
                         iBytesToTransferPending = iSize;
                     }

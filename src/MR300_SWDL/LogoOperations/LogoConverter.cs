@@ -29,6 +29,17 @@ namespace MR300_SWDL.LogoOperations
         public uint biClrImportant;
     }
 
+    /// <summary>
+    /// One 4-byte BMP palette entry, in file order.
+    /// </summary>
+    public struct tagRGBQUAD
+    {
+        public byte rgbBlue;
+        public byte rgbGreen;
+        public byte rgbRed;
+        public byte rgbReserved;
+    }
+
     public class CBitmapArray
     {
         public int iBitmapXSize;
@@ -132,7 +143,7 @@ namespace MR300_SWDL.LogoOperations
                 }
                 catch (Exception ex)
                 {
-                    Module1.ebm(ex.Message);
+                    Module1.ErrorMessage(ex.Message);
                     GlobalObjects.GlobalLogger.Log_Error(ex.Message, "CBitmapFile::GetBitmapFileBytes");
                     return false;
                 }
@@ -193,7 +204,7 @@ namespace MR300_SWDL.LogoOperations
                 {
                     string strMessage;
                     strMessage = "400 DECT Handset Bitmap file has an invalid height. The allowed height is " + 50 + " pixels.";
-                    Module1.ebm(strMessage);
+                    Module1.ErrorMessage(strMessage);
                     GlobalObjects.GlobalLogger.Log_Error("400 DECT Handset Bitmap file has an invalid height. The allowed height is " + 50 + " pixels.", "CBitmapFile::InspectBitmapHeader");
                     return false;
                 }
@@ -201,7 +212,7 @@ namespace MR300_SWDL.LogoOperations
                 iBitsPerPixel = baInData[28];
                 if (iBitsPerPixel != 24)
                 {
-                    Module1.ebm("400 DECT Handset Bitmap file has an invalid bits per pixel.");
+                    Module1.ErrorMessage("400 DECT Handset Bitmap file has an invalid bits per pixel.");
                     GlobalObjects.GlobalLogger.Log_Error("400 DECT Handset Bitmap file has an invalid bits per pixel.", "CBitmapFile::InspectBitmapHeader");
                     return false;
                 }
@@ -527,7 +538,7 @@ namespace MR300_SWDL.LogoOperations
                 // never shrunk and so fails here.
                 if (baOutData.Length != 7350)
                 {
-                    Module1.ebm("400 DECT Handset Colour Logo conversion output data length not as expected. Expect " + 7350 + " bytes, but " + baOutData.Length + " bytes received.");
+                    Module1.ErrorMessage("400 DECT Handset Colour Logo conversion output data length not as expected. Expect " + 7350 + " bytes, but " + baOutData.Length + " bytes received.");
                     GlobalObjects.GlobalLogger.Log_Error("400 DECT Handset Colour Logo conversion output data length not as expected. Expect " + 7350 + " bytes, but " + baOutData.Length + " bytes received.", "CIcon::ConvertBitmap12ToByteArray");
                     return false;
                 }

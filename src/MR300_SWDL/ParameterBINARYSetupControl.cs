@@ -1,0 +1,6 @@
+namespace MR300_SWDL
+{
+    public partial class ParameterBINARYSetupControl : System.Windows.Forms.UserControl
+    {
+    }
+}
