@@ -19,11 +19,11 @@ internal partial class Module1
 	/// <summary>
 	/// Reads the BMP file and fills the first 457 bytes of BlackAndWhiteLogoBuffer. That buffer
 	/// must already hold at least 457 bytes. It returns false after showing a message for a read
-	/// error or an oversize file, and false without a message when epd fails.
+	/// error or an oversize file, and false without a message when FileToBmp fails.
 	/// </summary>
 	internal static bool ConvertBlackAndWhiteLogoA(string fileName, ref byte[] BlackAndWhiteLogoBuffer)
 	{
-		// These are boxed by epd and discarded afterwards. Only the image bytes are returned.
+		// These are boxed by FileToBmp and discarded afterwards. Only the image bytes are returned.
 		ValueType height = null;
 		ValueType width = null;
 		byte[] fileBuffer = null;
@@ -1285,7 +1285,7 @@ internal partial class Module1
 	/// </summary>
 	internal static bool ConvertMonochromeImageD(byte[] image, ref ValueType uiWidth, ref ValueType dwEight, byte[] FileBuffer)
 	{
-		// This scratch buffer is larger than the 456 bytes copied out, so exu may write up to 500
+		// This scratch buffer is larger than the 456 bytes copied out, so epc may write up to 500
 		// bytes without overflowing it.
 		byte[] packedData = new byte[500];
 		BITMAPINFOHEADER infoHeader = new BITMAPINFOHEADER();

@@ -394,8 +394,7 @@ namespace MR300_SWDL
             }
             else if (lbParamToSet.SelectedItem.ToString() == "Logo - 300 DECT")
             {
-               // The 300 and 400 logo entries share one control that is switched by this flag;
-               // neither logo entry is added to the list in VisibleChanged.
+               // The 300 and 400 logo entries share one control that is switched by this flag.
                ParameterLOGOSetupControl1.SetControlForMR400(false);
                DisplayUserControl(ParameterLOGOSetupControl1);
             }
@@ -426,6 +425,8 @@ namespace MR300_SWDL
                 this.lbParamToSet.Items.Clear();
                 this.lbParamToSet.Items.Add("Binary Dir - 300 DECT");
                 this.lbParamToSet.Items.Add("Binary Dir - 400 DECT");
+                this.lbParamToSet.Items.Add("Logo - 300 DECT");
+                this.lbParamToSet.Items.Add("Logo - 400 DECT");
                 this.lbParamToSet.Items.Add("PARK");
                 this.lbParamToSet.Items.Add("Advanced Functions");
                 this.lbParamToSet.Items.Add("Notification Options");

@@ -467,6 +467,13 @@ namespace MR300_SWDL
                 break;
 
             case eDownloadLogoState.eDATA_LINK_MANAGER_READ_DATA_SAVE_SECTOR:
+                // The 400 logo lies in the code sectors read from 0xD0000, so those are erased
+                // here and WRITE_DATA_SAVE_SECTOR writes them back with the 400 logo inside.
+                if (CurrentHandsetParameters.HandsetType == (byte)eHandsetType.eElderix400)
+                {
+                    EraseLogoContainingCodeSectorOnMR400Handset();
+                    break;
+                }
 
                 // The 300 logo goes at offset 497 of the data save sector image read from the
                 // handset, so it covers bytes 497 to 953. Everything else in the sector is written
@@ -1776,7 +1783,7 @@ namespace MR300_SWDL
                         ((SerialPort)DataSender).Write(baTEMPBuffer, 0, 1);
 
 
-                        // When a single-handset operation was already selected, it is stored as
+                        // When a multiple-handset operation was already selected, it is stored as
                         // the resume target. The handset data is then read first, and
                         // UpdateByteCounters_ReadHandsetData restarts the stored operation once
                         // the PARK reads finish.

@@ -257,6 +257,58 @@ namespace MR300_SWDL
         #endregion
 
         #region GUI Methods
+        /// <summary>
+        /// Each time the panel is shown, the labels are refilled with the firmware file configured
+        /// for the connected handset type, its version and the handset's own version, all as
+        /// application version, subversion, platform version, subversion in hex.
+        /// </summary>
+        private void SoftwareUpgradeControl_VisibleChanged(object sender, EventArgs e)
+        {
+            Form1 Parent;
+            Parent = (Form1)this.Parent;
+
+            if ((null != Parent) && (this.Visible == true))
+            {
+                sFirmwareFile FirmwareFile;
+                sFirmwareVersionInfo fw_on_handset = new sFirmwareVersionInfo();
+
+                if (Parent.CurrentlyConnectedHandset == eHandsetType.E_400_Handset)
+                {
+                    FirmwareFile = Parent.ParameterSetupControl1.CurrentSetupParameters.sMR400_Binary_File;
+                }
+                else
+                {
+                    FirmwareFile = Parent.ParameterSetupControl1.CurrentSetupParameters.sMR300_Binary_File;
+                }
+                Parent.CommunicationsManager.GetCurrentHandsetFirmwareInfo(ref fw_on_handset);
+
+                // These prefixes are the ones the completion text strips.
+                lblCurrentBinary.Text = "File used : " + FirmwareFile.Filename;
+                lblNewFirmwareVersion.Text = "Firmware Version : " + String.Format("{0:X2}.{1:X2}.{2:X2}.{3:X2}",
+                    Convert.ToUInt16(FirmwareFile.FirmwareInformation.AppVersion), Convert.ToUInt16(FirmwareFile.FirmwareInformation.AppSubVersion),
+                    Convert.ToUInt16(FirmwareFile.FirmwareInformation.PlatformVersion), Convert.ToUInt16(FirmwareFile.FirmwareInformation.PlatformSubVersion));
+                lblHandsetFirmwareVersion.Text = "Firmware Version On Handset : " + String.Format("{0:X2}.{1:X2}.{2:X2}.{3:X2}",
+                    Convert.ToUInt16(fw_on_handset.AppVersion), Convert.ToUInt16(fw_on_handset.AppSubVersion),
+                    Convert.ToUInt16(fw_on_handset.PlatformVersion), Convert.ToUInt16(fw_on_handset.PlatformSubVersion));
+
+                Parent.SetLevelOneFunctionPath(Parent.upgradeFunctionsToolStripMenuItem.Image, "Upgrade");
+                Parent.SetLevelTwoFunctionPath(Parent.upgradePhoneSoftwareVersionToolStripMenuItem.Image, "Phone Software");
+
+                switch (CurrentDownloadMultiplicity)
+                {
+                    case ePhoneMultiplicity.NO_MULTIPLICITY:
+                        Parent.SetLevelThreeFunctionPath(Parent.onePhoneToolStripMenuItem.Image, "Single Unit");
+                        break;
+
+                    case ePhoneMultiplicity.SINGLE_UPGRADE:
+                        Parent.SetLevelThreeFunctionPath(Parent.multiplePhonesToolStripMenuItem.Image, "Multiple Units");
+                        break;
+                }
+
+                btnAbort.Visible = true;
+            }
+        }
+
         // Updates the status on the GUI
         private void UpdateGUIWithDownloadStatus()
         {

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MR300_SWDL;
+
+namespace MR300_SWDL.Tests
+{
+    /// <summary>
+    /// Runs Form1 as Main does (its own UI thread with a message loop) in a fresh working folder,
+    /// answers every message box with OK and keeps its text, and runs test code on the UI thread.
+    /// </summary>
+    public sealed class UiHost : IDisposable
+    {
+        public readonly string Folder;
+        public Form1 Form;
+        public readonly List<string> Messages = new List<string>();
+        private readonly Thread uiThread;
+        private readonly System.Threading.Timer boxCloser;
+
+        public UiHost(Action<string> prepareFolder = null)
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "mr300test_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            prepareFolder?.Invoke(Folder);
+            var ready = new ManualResetEvent(false);
+            Exception failure = null;
+            uiThread = new Thread(() =>
+            {
+                try
+                {
+                    Directory.SetCurrentDirectory(Folder);
+                    Module1.InitGlobalLogger();
+                    Form = new Form1();
+                    Form.Load += (s, e) => ready.Set();
+                    Application.Run(Form);
+                }
+                catch (Exception e) { failure = e; ready.Set(); }
+            });
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.IsBackground = true;
+            uiThread.Start();
+            if (!ready.WaitOne(30000) || failure != null)
+                throw new Exception("Form1 did not start", failure);
+            boxCloser = new System.Threading.Timer(_ => CloseMessageBoxes(), null, 200, 200);
+        }
+
+        /// <summary>Runs f on the UI thread (also while a modal box is open there).</summary>
+        public T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
+        public void Ui(Action a) => Form.Invoke(a);
+
+        /// <summary>Waits until cond (run on the UI thread) holds, or fails after the timeout.</summary>
+        public void WaitFor(Func<bool> cond, int seconds, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                if (Ui(cond)) return;
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException("Timed out waiting for " + what + "; boxes: " + string.Join(" | ", Messages));
+        }
+
+        public T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true)[0];
+
+        public static object Field(object o, string name) =>
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        private void CloseMessageBoxes()
+        {
+            try
+            {
+                Ui(() =>
+                {
+                    foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                    {
+                        if (f == Form || f.GetType().Name != "MessageBoxForm") continue;
+                        lock (Messages) Messages.Add((string)Field(f, "msgbox_text"));
+                        f.DialogResult = DialogResult.OK;
+                        f.Close();
+                    }
+                });
+            }
+            catch (Exception) { }
+        }
+
+        public void Dispose()
+        {
+            boxCloser.Dispose();
+            try { Ui(() => Form.Close()); } catch (Exception) { }
+            uiThread.Join(10000);
+        }
+    }
+
+    internal static class FormCollectionExtensions
+    {
+        public static IEnumerable<Form> Cast(this FormCollection forms)
+        {
+            foreach (Form f in forms) yield return f;
+        }
+    }
+}
