@@ -967,6 +967,9 @@ namespace MR300_SWDL
 
             for (i = 0; i < 5;++i)
             {
+                // Replace flags from an earlier run must not survive a request that finds nothing.
+                boa_ReplacePARK[i] = false;
+
                 // A delete is honoured only when a search value is given. A delete flag then
                 // overrides any replacement value for that request.
                 if ((CurrentPARKSearchAndReplaceInfo.bDeleteItem[i] == true) && (CurrentPARKSearchAndReplaceInfo.uiSearchValue[i] != 0x1FFFFFFFFUL))
@@ -1460,6 +1463,31 @@ namespace MR300_SWDL
         }
 
         /// <summary>
+        /// The handset answers with the byte sum of its flash from uiStartAddress to uiEndAddress,
+        /// both included, which the VERIFY states compare with uiCheckSumToValidate. Like the flash
+        /// type query it sets its own byte counters, as the VERIFY states set none.
+        /// </summary>
+        private void GetFlashChecksum(UInt32 uiStartAddress, UInt32 uiEndAddress)
+        {
+            iTotalBytesToTransfer = 0x06;
+            iBytesToTransferRemaining = 0x06;
+            iBytesToTransferPending = 0x06;
+
+            // The length byte 5 means six payload bytes follow: the start and then the end
+            // address, each 3 bytes high byte first.
+            baTEMPBuffer[0] = (byte)0x08;
+            baTEMPBuffer[1] = (byte)0x05;
+            baTEMPBuffer[2] = (byte)(uiStartAddress >> 0x10);
+            baTEMPBuffer[3] = (byte)(uiStartAddress >> 0x8);
+            baTEMPBuffer[4] = (byte)(uiStartAddress >> 0x0);
+            baTEMPBuffer[5] = (byte)(uiEndAddress >> 0x10);
+            baTEMPBuffer[6] = (byte)(uiEndAddress >> 0x8);
+            baTEMPBuffer[7] = (byte)(uiEndAddress >> 0x0);
+            baTEMPBuffer[8] = CalculateFrameChecksum(baTEMPBuffer, 0x08);
+            LoadTransmitData(baTEMPBuffer, (int)0x09);
+        }
+
+        /// <summary>
         /// The IPEI is read as 5 bytes from EEPROM address 65.
         /// </summary>
         private void GetPhoneIPEI()
@@ -1933,7 +1961,94 @@ namespace MR300_SWDL
 
         }
 
+        // Reads byteSize (1 to 256) EEPROM bytes from uiAddress. The reply is
+        // 0x31, byteSize - 1, the data and its checksum.
+        private void ReadEEPROM(UInt16 uiAddress, byte byteSize)
+        {
+            // The length byte 2 means three payload bytes follow: the 2 byte address, high byte
+            // first, and the byte count minus one.
+            baTEMPBuffer[0] = (byte)0x31;
+            baTEMPBuffer[1] = (byte)0x02;
+            baTEMPBuffer[2] = (byte)(uiAddress >> 0x8);
+            baTEMPBuffer[3] = (byte)(uiAddress >> 0x0);
+            baTEMPBuffer[4] = (byte)(byteSize - 1);
+            baTEMPBuffer[5] = CalculateFrameChecksum(baTEMPBuffer, 0x05);
+            LoadTransmitData(baTEMPBuffer, (int)0x06);
+        }
 
+        // Reads uiSize (1 to 256) flash bytes from uiAddress. The reply is
+        // 0x01, uiSize - 1, the data and its checksum.
+        private void ReadFlash(UInt32 uiAddress, UInt32 uiSize)
+        {
+            // The length byte 3 means four payload bytes follow: the 3 byte address, high byte
+            // first, and the byte count minus one.
+            baTEMPBuffer[0] = (byte)0x01;
+            baTEMPBuffer[1] = (byte)0x03;
+            baTEMPBuffer[2] = (byte)(uiAddress >> 0x10);
+            baTEMPBuffer[3] = (byte)(uiAddress >> 0x8);
+            baTEMPBuffer[4] = (byte)(uiAddress >> 0x0);
+            baTEMPBuffer[5] = (byte)(uiSize - 1);
+            baTEMPBuffer[6] = CalculateFrameChecksum(baTEMPBuffer, 0x06);
+            LoadTransmitData(baTEMPBuffer, (int)0x07);
+        }
+
+        /// <summary>
+        /// Loads one EEPROM write per call, for the next request that found work. A fresh transfer
+        /// first works out the requests from the PARKs last read from the handset. iPARKCounter
+        /// counts the writes loaded, so once the last write is acknowledged it equals iPARKTotal
+        /// and the operation ends. When nothing is left, no command is loaded.
+        /// </summary>
+        private void SearchReplacePARK()
+        {
+            int i, j;
+            int iRequest;
+            byte[] baPARKRecord = new byte[6];
+
+            if (bInitiateTransfer)
+            {
+                bInitiateTransfer = false;
+                Calculate_PARKSearchAndReplaceIndexes();
+            }
+
+            // The requests with work are written in order. The next one is the first after the
+            // iPARKCounter requests already written.
+            iRequest = 0;
+            for (i = 0; i < 5; ++i)
+            {
+                if (boa_ReplacePARK[i] || boa_DeletePARK[i])
+                {
+                    if (iRequest == iPARKCounter)
+                        break;
+                    ++iRequest;
+                }
+            }
+
+            if (iPARKCounter < iPARKTotal)
+            {
+                // A PARK record is the PARK, 5 bytes high byte first, then its PLI. A deleted
+                // record is written back erased, all 0xFF, which reads as an empty slot.
+                if (boa_DeletePARK[i])
+                {
+                    for (j = 0; j < 6; ++j)
+                        baPARKRecord[j] = 0xFF;
+                }
+                else
+                {
+                    baPARKRecord[0] = (byte)(CurrentPARKSearchAndReplaceInfo.uiNewPARKValue[i] >> 32);
+                    baPARKRecord[1] = (byte)(CurrentPARKSearchAndReplaceInfo.uiNewPARKValue[i] >> 24);
+                    baPARKRecord[2] = (byte)(CurrentPARKSearchAndReplaceInfo.uiNewPARKValue[i] >> 16);
+                    baPARKRecord[3] = (byte)(CurrentPARKSearchAndReplaceInfo.uiNewPARKValue[i] >> 8);
+                    baPARKRecord[4] = (byte)(CurrentPARKSearchAndReplaceInfo.uiNewPARKValue[i] >> 0);
+                    baPARKRecord[5] = CurrentPARKSearchAndReplaceInfo.bytePLI[i];
+                }
+
+                iTotalBytesToTransfer = 6;
+                iBytesToTransferRemaining = 6;
+                iBytesToTransferPending = 6;
+                ++iPARKCounter;
+                WriteEEPROM(GetPARKAddressFromPARKIndex(CurrentPARKSearchAndReplaceInfo.byteReplacePARKIndex[i]), baPARKRecord, 6);
+            }
+        }
 
         private void SendACK()
         {
@@ -2752,6 +2867,225 @@ namespace MR300_SWDL
                 default: break;
                 }
             }
+        }
+
+        /// <summary>
+        /// Stores the reply to the read state that just completed. The reply is still in
+        /// baMSGBuffer: for the 0x01 and 0x31 replies the data starts at index 2, after the code and
+        /// length bytes, and for the 0x07 reply at index 1. Values kept in flash are little-endian,
+        /// as the handset's ARM stores them. After the fifth PARK the whole readout is reported.
+        /// </summary>
+        private void UpdateGUI_ReadHandsetData()
+        {
+            ReadHandsetDataEventArgs EventArgs;
+            sFirmwareVersionInfo HandsetFirmwareInfo;
+            UInt64 uiFiveByteValue;
+
+            // The IPEI and PARK replies carry a 5 byte value, high byte first.
+            uiFiveByteValue = ((UInt64)baMSGBuffer[2] << 32) | ((UInt64)baMSGBuffer[3] << 24) | ((UInt64)baMSGBuffer[4] << 16) |
+                              ((UInt64)baMSGBuffer[5] << 8) | (UInt64)baMSGBuffer[6];
+
+            switch (CurrentReadHandsetDataState)
+            {
+            case eReadHandsetDataState.eDATA_LINK_MANAGER_GET_ADDRESS:
+                // Erased code flash gives the address 0xFFFFFFFF. UpdateByteCounters_ReadHandsetData
+                // then skips the version table.
+                uiAddrOfSoftwareVersTblInFlash = BitConverter.ToUInt32(baMSGBuffer, 2);
+                bCurrentHandsetFlashErased = (uiAddrOfSoftwareVersTblInFlash == 0xFFFFFFFF);
+                break;
+
+            case eReadHandsetDataState.eDATA_LINK_MANAGER_GET_VERSION:
+                // The table is read as in the firmware files. A table without hex digits leaves the
+                // values unset, and Convert.ToUInt16 turns those into 0.
+                HandsetFirmwareInfo = new sFirmwareVersionInfo();
+                Module1.ReadSoftwareVersionTable(baMSGBuffer, 2, ref HandsetFirmwareInfo);
+                CurrentHandsetParameters.ApplicationVersion = Convert.ToUInt16(HandsetFirmwareInfo.AppVersion);
+                CurrentHandsetParameters.ApplicationSubversion = Convert.ToUInt16(HandsetFirmwareInfo.AppSubVersion);
+                CurrentHandsetParameters.PlatformVersion = Convert.ToUInt16(HandsetFirmwareInfo.PlatformVersion);
+                CurrentHandsetParameters.PlatformSubversion = Convert.ToUInt16(HandsetFirmwareInfo.PlatformSubVersion);
+                CurrentHandsetParameters.SoftwareProductTarget = Convert.ToUInt16(HandsetFirmwareInfo.HandsetTarget);
+                break;
+
+            case eReadHandsetDataState.eDATA_LINK_MANAGER_GET_CHECKSUMS:
+                uiGlobalChsm = BitConverter.ToUInt32(baMSGBuffer, 2);
+                uiBootRomChksm = BitConverter.ToUInt32(baMSGBuffer, 6);
+                uiBootFlashChksm = BitConverter.ToUInt32(baMSGBuffer, 10);
+                break;
+
+            case eReadHandsetDataState.eDATA_LINK_MANAGER_GET_FLASH_TYPE:
+                // Manufacturer and device IDs, each high byte first.
+                uiFLASH_ManufacturerID = (UInt16)((baMSGBuffer[1] << 8) | baMSGBuffer[2]);
+                uiFLASH_DeviceID = (UInt16)((baMSGBuffer[3] << 8) | baMSGBuffer[4]);
+                break;
+
+            case eReadHandsetDataState.eDATA_LINK_MANAGER_GET_HANDSET_TYPE:
+                byteHandsetType = baMSGBuffer[2];
+                break;
+
+            case eReadHandsetDataState.eDATA_LINK_MANAGER_GET_SELECTED_SYSTEM:
+                byteSelectedSystem = baMSGBuffer[2];
+                break;
+
+            case eReadHandsetDataState.eDATA_LINK_MANAGER_GET_RADIO_REGIONAL_SETTING:
+                byteRadioRegionalSetting = baMSGBuffer[2];
+                break;
+
+            case eReadHandsetDataState.eDATA_LINK_MANAGER_GET_PSN:
+                uiIPEI = uiFiveByteValue;
+                break;
+
+            case eReadHandsetDataState.eDATA_LINK_MANAGER_GET_PARKS:
+                // The PARK is the low 33 bits of the record's first 5 bytes, so an erased record
+                // gives 0x1FFFFFFFF, the empty value. The sixth byte, the PLI, is not kept.
+                switch (iPARKGetCounter)
+                {
+                    case 0: uiPARK1 = uiFiveByteValue & 0x1FFFFFFFFUL;
+                        break;
+                    case 1: uiPARK2 = uiFiveByteValue & 0x1FFFFFFFFUL;
+                        break;
+                    case 2: uiPARK3 = uiFiveByteValue & 0x1FFFFFFFFUL;
+                        break;
+                    case 3: uiPARK4 = uiFiveByteValue & 0x1FFFFFFFFUL;
+                        break;
+                    case 4: uiPARK5 = uiFiveByteValue & 0x1FFFFFFFFUL;
+                        break;
+                }
+
+                if (iPARKGetCounter == 4)
+                {
+                    CurrentHandsetParameters.GlobalChecksum = uiGlobalChsm;
+                    CurrentHandsetParameters.BootRomCheckSum = uiBootRomChksm;
+                    CurrentHandsetParameters.BootFlashChecksum = uiBootFlashChksm;
+                    CurrentHandsetParameters.CodeChecksum = uiCodeChksm;
+                    CurrentHandsetParameters.HandsetType = byteHandsetType;
+                    CurrentHandsetParameters.SelectedSystem = byteSelectedSystem;
+                    CurrentHandsetParameters.RadioRegionalSetting = byteRadioRegionalSetting;
+                    CurrentHandsetParameters.IPEI = uiIPEI;
+                    CurrentHandsetParameters.PARK1 = uiPARK1;
+                    CurrentHandsetParameters.PARK2 = uiPARK2;
+                    CurrentHandsetParameters.PARK3 = uiPARK3;
+                    CurrentHandsetParameters.PARK4 = uiPARK4;
+                    CurrentHandsetParameters.PARK5 = uiPARK5;
+
+                    EventArgs = FormatReadHandsetData(CurrentHandsetParameters.ApplicationVersion, CurrentHandsetParameters.ApplicationSubversion,
+                                          CurrentHandsetParameters.PlatformVersion, CurrentHandsetParameters.PlatformSubversion,
+                                          CurrentHandsetParameters.SoftwareProductTarget, CurrentHandsetParameters.GlobalChecksum,
+                                          CurrentHandsetParameters.BootRomCheckSum, CurrentHandsetParameters.BootFlashChecksum,
+                                          CurrentHandsetParameters.CodeChecksum, CurrentHandsetParameters.HandsetType,
+                                          CurrentHandsetParameters.RadioRegionalSetting, CurrentHandsetParameters.IPEI,
+                                          CurrentHandsetParameters.PARK1, CurrentHandsetParameters.PARK2, CurrentHandsetParameters.PARK3,
+                                          CurrentHandsetParameters.PARK4, CurrentHandsetParameters.PARK5);
+
+                    raise_OnLinkManagerReadHandsetDataCompleteEvent(this, EventArgs);
+                    raise_OnLinkManagerReadPARKCompleteEvent(uiPARK1, uiPARK2, uiPARK3, uiPARK4, uiPARK5);
+                }
+                break;
+            }
+        }
+
+        /// <summary>
+        /// Outside a combined upgrade this runs after UpdateByteCounters, so the progress counts
+        /// the chunk just written; the VERIFY reply is checked before it.
+        /// </summary>
+        private void UpdateGUI_UpgradeSoftware()
+        {
+            switch (CurrentFirmwareDownloadState)
+            {
+            case eDownloadFirmwareState.eDATA_LINK_MANAGER_DL_FW_DOWNLOAD:
+                raise_OnLinkManagerSoftwareDownloadStatusEvent(iTotalBytesToTransfer, iBytesTransferred, "To be configured...");
+                break;
+
+            // UpdateByteCounters_UpgradeSoftware ends the upgrade after this reply either way, so
+            // a mismatch is logged.
+            case eDownloadFirmwareState.eDATA_LINK_MANAGER_DL_FW_VERIFY:
+                if (ChecksumInReply() != uiCheckSumToValidate)
+                {
+                    GlobalObjects.GlobalLogger.Log_Error("Code flash checksum 0x" + ChecksumInReply().ToString("X") +
+                        " differs from the firmware file's 0x" + uiCheckSumToValidate.ToString("X") + ".", "SerialLinkManager::UpdateGUI_UpgradeSoftware");
+                }
+                break;
+            }
+        }
+
+        /// <summary>
+        /// Runs before UpdateByteCounters, so iBytesTransferred is where the reply's data belongs
+        /// and the progress stays below its maximum until UpdateByteCounters_UpgradeLogo reports
+        /// 100 of 100.
+        /// </summary>
+        private void UpdateGUI_UpgradeLogo()
+        {
+            switch (CurrentLogoDownloadState)
+            {
+            // Each read reply carries its length byte plus one data bytes from index 2, which build
+            // up the sector image in baDataSectorBuffer.
+            case eDownloadLogoState.eDATA_LINK_MANAGER_READ_DATA_SECTOR:
+                Array.Copy(baMSGBuffer, 2, baDataSectorBuffer, iBytesTransferred, baMSGBuffer[1] + 1);
+                break;
+
+            // Each verification sets the flag for its own write.
+            case eDownloadLogoState.eDATA_LINK_MANAGER_VERIFY_DATA_SECTOR_FOR_TRANSFER:
+            case eDownloadLogoState.eDATA_LINK_MANAGER_VERIFY_DATA_SAVE_SECTOR_FOR_TRANSFER:
+                bLogoDownloadChksumFailed = (ChecksumInReply() != uiCheckSumToValidate);
+                break;
+            }
+
+            raise_OnLinkManagerLogoDownloadStatusEvent(iTotalBytesToTransfer, iBytesTransferred);
+        }
+
+        /// <summary>
+        /// The same sector handling as the logo. The page's only status is the complete flag, which
+        /// BuildMessageToTransmit_WriteFlash and UpdateByteCounters_WriteFlash raise.
+        /// </summary>
+        private void UpdateGUI_WriteFlash()
+        {
+            switch (CurrentWriteFlashState)
+            {
+            case eDownloadLogoState.eDATA_LINK_MANAGER_READ_DATA_SECTOR:
+                Array.Copy(baMSGBuffer, 2, baDataSectorBuffer, iBytesTransferred, baMSGBuffer[1] + 1);
+                break;
+
+            case eDownloadLogoState.eDATA_LINK_MANAGER_VERIFY_DATA_SECTOR_FOR_TRANSFER:
+            case eDownloadLogoState.eDATA_LINK_MANAGER_VERIFY_DATA_SAVE_SECTOR_FOR_TRANSFER:
+                bLogoDownloadChksumFailed = (ChecksumInReply() != uiCheckSumToValidate);
+                break;
+            }
+        }
+
+        // The 0x08 reply holds the handset's checksum from index 1, high byte first.
+        private UInt32 ChecksumInReply()
+        {
+            return ((UInt32)baMSGBuffer[1] << 24) | ((UInt32)baMSGBuffer[2] << 16) | ((UInt32)baMSGBuffer[3] << 8) | baMSGBuffer[4];
+        }
+
+        // Writes byteSize EEPROM bytes from baData at uiAddress. The reply is 0x30 and its
+        // checksum.
+        private void WriteEEPROM(UInt16 uiAddress, byte[] baData, byte byteSize)
+        {
+            // The length byte is the payload size minus one: the 2 byte address, high byte first,
+            // and the data.
+            baTEMPBuffer[0] = (byte)0x30;
+            baTEMPBuffer[1] = (byte)(byteSize + 1);
+            baTEMPBuffer[2] = (byte)(uiAddress >> 0x8);
+            baTEMPBuffer[3] = (byte)(uiAddress >> 0x0);
+            Array.Copy(baData, 0, baTEMPBuffer, 4, byteSize);
+            baTEMPBuffer[byteSize + 4] = CalculateFrameChecksum(baTEMPBuffer, byteSize + 4);
+            LoadTransmitData(baTEMPBuffer, byteSize + 5);
+        }
+
+        // Writes uiSize (1 to 256) bytes of baData, from uiOffset on, to flash at uiAddress. The
+        // reply is 0x02 and its checksum.
+        private void WriteFlash(UInt32 uiAddress, byte[] baData, UInt32 uiSize, UInt32 uiOffset)
+        {
+            // Unlike the other commands, the length byte is the data size minus one, without the
+            // 3 byte address (high byte first) that comes before the data: 3 + 256 would not fit.
+            baTEMPBuffer[0] = (byte)0x02;
+            baTEMPBuffer[1] = (byte)(uiSize - 1);
+            baTEMPBuffer[2] = (byte)(uiAddress >> 0x10);
+            baTEMPBuffer[3] = (byte)(uiAddress >> 0x8);
+            baTEMPBuffer[4] = (byte)(uiAddress >> 0x0);
+            Array.Copy(baData, (int)uiOffset, baTEMPBuffer, 5, (int)uiSize);
+            baTEMPBuffer[uiSize + 5] = CalculateFrameChecksum(baTEMPBuffer, (int)uiSize + 5);
+            LoadTransmitData(baTEMPBuffer, (int)uiSize + 6);
         }
 
         protected void raise_OnLinkManagerReadHandsetDataCompleteEvent(Object value0, ReadHandsetDataEventArgs value1)
