@@ -1123,6 +1123,10 @@ namespace MR300_SWDL
         private void Validate_PARK(object sender, System.ComponentModel.CancelEventArgs e)
         {
             string strMsg = ((TextBox)sender).Text;
+            // Under Mono a closing form validates every control, those on hidden pages too: only an
+            // entry on the page being shown is checked.
+            if (!((TextBox)sender).Visible)
+                return;
             if (strMsg != "")
             {
                 try

@@ -1679,6 +1679,20 @@ namespace MR300_SWDL
             }
         }
 
+        private void RaiseDataReceivedOnMono()
+        {
+            while (true)
+            {
+                try
+                {
+                    if (CurrentLinkManagerState != eManagerState.eDATA_LINK_MANAGER_DISPOSED && ASerialPort.IsOpen && ASerialPort.BytesToRead > 0)
+                        OnSerialDataRX(ASerialPort, null);
+                }
+                catch (Exception) { }
+                Thread.Sleep(5);
+            }
+        }
+
         /// <summary>
         /// The CompareExchange makes a tick run only when no other tick is running. OnSerialDataRX,
         /// StopManager and the constructor wait for syncPointOnTick to return to 0 so they do not
@@ -3494,6 +3508,10 @@ namespace MR300_SWDL
             Elapsed += new ElapsedEventHandler(OnTick);
             ASerialPort.DataReceived += new SerialDataReceivedEventHandler(OnSerialDataRX);
             ASerialPort.PinChanged += new SerialPinChangedEventHandler(OnSerialPinChanged);
+            // Mono's SerialPort never raises DataReceived: there a thread of its own hands waiting
+            // bytes to the same handler.
+            if (Type.GetType("Mono.Runtime") != null)
+                new Thread(RaiseDataReceivedOnMono) { IsBackground = true }.Start();
 
             bMessageInBuf_Incomplete = false;
             uiMessageInBuf_ByteCountRemaining = 0;
