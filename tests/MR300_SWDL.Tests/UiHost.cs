@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -19,6 +20,7 @@ namespace MR300_SWDL.Tests
         public readonly List<string> Messages = new List<string>();
         private readonly Thread uiThread;
         private readonly System.Threading.Timer boxCloser;
+        private readonly HashSet<Form> closed = new HashSet<Form>();
 
         public UiHost(Action<string> prepareFolder = null)
         {
@@ -68,20 +70,18 @@ namespace MR300_SWDL.Tests
         public static object Field(object o, string name) =>
             o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
+        /// <summary>A box may be shown on the UI thread or on a link manager thread: each is
+        /// closed on its own thread.</summary>
         private void CloseMessageBoxes()
         {
             try
             {
-                Ui(() =>
+                foreach (Form f in Application.OpenForms.Cast().ToArray())
                 {
-                    foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
-                    {
-                        if (f == Form || f.GetType().Name != "MessageBoxForm") continue;
-                        lock (Messages) Messages.Add((string)Field(f, "msgbox_text"));
-                        f.DialogResult = DialogResult.OK;
-                        f.Close();
-                    }
-                });
+                    if (f.GetType().Name != "MessageBoxForm" || !closed.Add(f)) continue;
+                    lock (Messages) Messages.Add((string)Field(f, "msgbox_text"));
+                    f.BeginInvoke((Action)(() => { f.DialogResult = DialogResult.OK; f.Close(); }));
+                }
             }
             catch (Exception) { }
         }
