@@ -272,7 +272,6 @@ namespace MR300_SWDL
 					tokens = str.Split(charSeparators);
 
 					iSize	= tokens.Length;
-					iDataToWriteSize	= (int)pMother.MemoryAdressMapControl1.uiDataSize;
 					for (i = 0; i < iSize; i++)
 					{
 						// Runs of spaces produce empty tokens, which are skipped and do not
@@ -325,6 +324,7 @@ namespace MR300_SWDL
 					// The address map is given the parsed byte count, which replaces the estimate
 					// from TextChanged.
 					pMother.MemoryAdressMapControl1.SetDataSize(j);					
+					iDataToWriteSize	= (int)pMother.MemoryAdressMapControl1.uiDataSize;
 				}//	if (str != "")
 			}//if (((Form1)(this.Parent)).bApplicationEnd == false)			
 		}//private void rtbDataToWrite_Validating(object sender, System.ComponentModel.CancelEventArgs e)

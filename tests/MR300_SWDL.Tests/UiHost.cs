@@ -18,6 +18,8 @@ namespace MR300_SWDL.Tests
         public readonly string Folder;
         public Form1 Form;
         public readonly List<string> Messages = new List<string>();
+        /// <summary>The button every message box is answered with (Yes for a Yes/No question).</summary>
+        public DialogResult Answer = DialogResult.OK;
         private readonly Thread uiThread;
         private readonly System.Threading.Timer boxCloser;
         private readonly HashSet<Form> closed = new HashSet<Form>();
@@ -70,6 +72,20 @@ namespace MR300_SWDL.Tests
         public static object Field(object o, string name) =>
             o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
+        /// <summary>Answers a page's open file dialog as a user does: types the name into its
+        /// file-name box and presses its Open/Save button (Mono's FileDialog fields).</summary>
+        public void AnswerFileDialog(FileDialog dialog, string fileName)
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            Func<Type, string, object> field = (t, n) => t.GetField(n, flags).GetValue(dialog);
+            WaitFor(() => ((Form)field(typeof(CommonDialog), "form"))?.Visible == true, 10, "the file dialog");
+            Ui(() =>
+            {
+                ((ComboBox)field(typeof(FileDialog), "fileNameComboBox")).Text = fileName;
+                ((Button)field(typeof(FileDialog), "openSaveButton")).PerformClick();
+            });
+        }
+
         /// <summary>A box may be shown on the UI thread or on a link manager thread: each is
         /// closed on its own thread.</summary>
         private void CloseMessageBoxes()
@@ -80,7 +96,7 @@ namespace MR300_SWDL.Tests
                 {
                     if (f.GetType().Name != "MessageBoxForm" || !closed.Add(f)) continue;
                     lock (Messages) Messages.Add((string)Field(f, "msgbox_text"));
-                    f.BeginInvoke((Action)(() => { f.DialogResult = DialogResult.OK; f.Close(); }));
+                    f.BeginInvoke((Action)(() => { f.DialogResult = Answer; f.Close(); }));
                 }
             }
             catch (Exception) { }
@@ -91,6 +107,9 @@ namespace MR300_SWDL.Tests
             boxCloser.Dispose();
             try { Ui(() => Form.Close()); } catch (Exception) { }
             uiThread.Join(10000);
+            // Form1 never stops its port search timer; the program's process ends with the window,
+            // this test process does not, and the timer would take the next test's port.
+            ((System.Timers.Timer)Field(Form, "PortSelectionTimer")).Dispose();
         }
     }
 

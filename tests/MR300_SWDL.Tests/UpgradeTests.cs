@@ -1,0 +1,244 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MR300_SWDL.Tests
+{
+    [Collection("UI")]
+    public class UpgradeTests
+    {
+        /// <summary>Setup.CONFIG naming a firmware folder and the two logos, as Setup saves it.</summary>
+        static Action<string> Setup(string firmwareFolder, string logo300 = "x", string logo400 = "x") => folder =>
+            File.WriteAllLines(Path.Combine(folder, "Setup.CONFIG"), new[] {
+                "<<@@ MR3_BP = " + firmwareFolder + " @@>>", "<<@@ MR3_L = " + logo300 + " @@>>",
+                "<<@@ MR4_BP = " + firmwareFolder + " @@>>", "<<@@ MR4_L = " + logo400 + " @@>>" });
+
+        static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "mr300up_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>A folder holding one firmware file of that version and target.</summary>
+        static string Firmware(string version, string target)
+        {
+            string folder = NewFolder();
+            FirmwareFile.Write(folder, "fw.bin", version, target);
+            return folder;
+        }
+
+        /// <summary>A 48 x 76 black and white BMP (300 logo).</summary>
+        static string Logo300()
+        {
+            byte[] bmp = new byte[62 + 8 * 76];
+            Header(bmp, 48, 76, 1, 62);
+            BitConverter.GetBytes(0x00FFFFFFu).CopyTo(bmp, 58);
+            for (int i = 62; i < bmp.Length; i++) bmp[i] = (byte)(i * 37);
+            string path = Path.Combine(NewFolder(), "logo300.bmp");
+            File.WriteAllBytes(path, bmp);
+            return path;
+        }
+
+        /// <summary>A 98 x 50 24-bit colour BMP (400 logo).</summary>
+        static string Logo400()
+        {
+            byte[] bmp = new byte[54 + 296 * 50];
+            Header(bmp, 98, 50, 24, 54);
+            for (int i = 54; i < bmp.Length; i++) bmp[i] = (byte)(i * 13);
+            string path = Path.Combine(NewFolder(), "logo400.bmp");
+            File.WriteAllBytes(path, bmp);
+            return path;
+        }
+
+        static void Header(byte[] bmp, int width, int height, int bits, int offset)
+        {
+            bmp[0] = (byte)'B'; bmp[1] = (byte)'M';
+            BitConverter.GetBytes(bmp.Length).CopyTo(bmp, 2);
+            BitConverter.GetBytes(offset).CopyTo(bmp, 10);
+            BitConverter.GetBytes(40).CopyTo(bmp, 14);
+            BitConverter.GetBytes(width).CopyTo(bmp, 18);
+            BitConverter.GetBytes(height).CopyTo(bmp, 22);
+            BitConverter.GetBytes((short)1).CopyTo(bmp, 26);
+            BitConverter.GetBytes((short)bits).CopyTo(bmp, 28);
+        }
+
+        static void Ready(UiHost host, HandsetStandIn handset, string status)
+        {
+            ReadTests.WaitConnected(host, status);
+            handset.WaitForLine("READ_EEPROM 305 ", 30);
+            System.Threading.Thread.Sleep(1000);
+        }
+
+        static void Click(UiHost host, ToolStripMenuItem item) => host.Ui(() => item.PerformClick());
+
+        static string Status(UiHost host, Control page) => host.Ui(() => host.Find<RichTextBox>(page, "rtbStatus").Text);
+
+        static void WaitStatus(UiHost host, Control page, string text) =>
+            host.WaitFor(() => host.Find<RichTextBox>(page, "rtbStatus").Text.Contains(text), 180, text);
+
+        /// <summary>PARK setup page, slot 1: replace the PARK read from the handset with park (11 octal digits) and PLI.</summary>
+        static void SetPark1(UiHost host, string park, string pli) => host.Ui(() =>
+        {
+            var page = host.Form.ParameterSetupControl1.ParameterPARKSetupControl1;
+            host.Find<TextBox>(page, "tbReplacePARK1").Text = park;
+            host.Find<TextBox>(page, "tbPLIPARK1").Text = pli;
+            page.button1_Click(null, EventArgs.Empty);
+        });
+
+        [Fact]
+        public void SoftwareOnePhoneWritesFirmwareAndShowsNewVersion()
+        {
+            string old = FirmwareFile.Write(NewFolder(), "old.bin", "01020304", "80");
+            using (var handset = new HandsetStandIn("--type", "300", "--firmware", old))
+            using (var host = new UiHost(Setup(Firmware("01020305", "80"))))
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                Click(host, host.Form.onePhoneToolStripMenuItem);
+                WaitStatus(host, host.Form.SoftwareUpgradeControl1, "Handset software upgrade complete.");
+                Assert.Equal(FirmwareFile.Make("01020305", "80"), handset.Flash(0x88000, 4096));
+                Assert.Contains("01.02.03.05", File.ReadAllText(Path.Combine(host.Folder, "History.LOG")));
+                host.WaitFor(() => ReadTests.PhoneData(host).Contains("(Platform Version)      3 (5)"), 30, "new version shown");
+            }
+        }
+
+        [Fact]
+        public void Logo300WritesBothDataSectors()
+        {
+            using (var handset = new HandsetStandIn("--type", "300"))
+            using (var host = new UiHost(Setup("x", Logo300())))
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                Click(host, host.Form.oneUnitToolStripMenuItem);
+                WaitStatus(host, host.Form.LogoUpgradeControl1, "Handset logo upgrade complete.");
+                byte[] logo = host.Form.CommunicationsManager.baMR300LogoBuffer;
+                Assert.Contains(logo, b => b != 0 && b != 0xFF);
+                Assert.Equal(logo, handset.Flash(0x84000 + 497, 457));
+                Assert.Equal(logo, handset.Flash(0x86000 + 497, 457));
+                Assert.Equal(new byte[] { 0xA5, 0xA5 }, handset.Flash(0x84000, 2));
+            }
+        }
+
+        [Fact]
+        public void Logo400WritesLogoIntoItsCodeSector()
+        {
+            using (var handset = new HandsetStandIn("--type", "400"))
+            using (var host = new UiHost(Setup("x", "x", Logo400())))
+            {
+                Ready(host, handset, "400 DECT Connected.");
+                Click(host, host.Form.oneUnitToolStripMenuItem);
+                WaitStatus(host, host.Form.LogoUpgradeControl1, "Handset logo upgrade complete.");
+                byte[] logo = host.Form.CommunicationsManager.baMR400LogoBuffer;
+                Assert.Contains(logo, b => b != 0 && b != 0xFF);
+                Assert.Equal(logo, handset.Flash(0xD0000 + 63956, 7350));
+                Assert.All(handset.Flash(0x86000, 0x2000), b => Assert.Equal(0xFF, b));
+            }
+        }
+
+        [Fact]
+        public void PariOneUnitReplacesParkRecordAndShowsIt()
+        {
+            using (var handset = new HandsetStandIn("--type", "300", "--park", "2=0012345678:21"))
+            using (var host = new UiHost(Setup("x")))
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                host.Ui(() => host.Find<TextBox>(host.Form.ParameterSetupControl1.ParameterPARKSetupControl1, "tbFindPARK1").Text
+                    = Convert.ToString(0x12345678L, 8));
+                SetPark1(host, "12345670123", "17");
+                Click(host, host.Form.oneUnitPariToolStripMenuItem);
+                WaitStatus(host, host.Form.PARK_PARI_UpgradeControl1, "Handset PARK upgrade complete.");
+                ulong park = Convert.ToUInt64("12345670123", 8);
+                Assert.Equal(new byte[] { (byte)(park >> 32), (byte)(park >> 24), (byte)(park >> 16), (byte)(park >> 8), (byte)park, 15 },
+                             handset.Eeprom(149, 6));
+                Click(host, host.Form.readPhoneDataToolStripMenuItem);
+                host.WaitFor(() => ReadTests.PhoneData(host).Contains("12345670123"), 60, "new PARK shown");
+            }
+        }
+
+        [Fact]
+        public void CustomOneUnitRunsSoftwareLogoThenPark()
+        {
+            string old = FirmwareFile.Write(NewFolder(), "old.bin", "01020304", "80");
+            using (var handset = new HandsetStandIn("--type", "300", "--firmware", old, "--park", "1=0012345678:21"))
+            using (var host = new UiHost(Setup(Firmware("01020305", "80"), Logo300())))
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                SetPark1(host, "12345670123", "17");
+                Click(host, host.Form.oneUnitCustomToolStripMenuItem);
+                host.Ui(() =>
+                {
+                    foreach (string box in new[] { "cbSoftware", "cbLogo", "cbPARK" })
+                        host.Find<CheckBox>(host.Form.CustomSelectionSetupControl1, box).Checked = true;
+                    host.Find<Button>(host.Form.CustomSelectionSetupControl1, "btnStart").PerformClick();
+                });
+                WaitStatus(host, host.Form.PARK_PARI_UpgradeControl1, "Handset PARK upgrade complete.");
+                Assert.Equal(FirmwareFile.Make("01020305", "80"), handset.Flash(0x88000, 4096));
+                Assert.Equal(host.Form.CommunicationsManager.baMR300LogoBuffer, handset.Flash(0x84000 + 497, 457));
+                Assert.Equal(15, handset.Eeprom(97, 6)[5]);
+                string[] lines = handset.Lines.ToArray();
+                int software = Array.FindIndex(lines, l => l.StartsWith("ERASE 0x088000"));
+                int logo = Array.FindIndex(lines, l => l.StartsWith("WRITE_FLASH 0x086000"));
+                int parkWrite = Array.FindIndex(lines, l => l.StartsWith("WRITE_EEPROM 97 "));
+                Assert.True(software >= 0 && software < logo && logo < parkWrite, string.Join(" | ", lines));
+            }
+        }
+
+        [Fact]
+        public void RefusalsWhenNothingIsSetUp()
+        {
+            using (var handset = new HandsetStandIn("--type", "300"))
+            using (var host = new UiHost())
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                host.WaitFor(() => host.Messages.Count == 1, 10, "W004");
+                Click(host, host.Form.onePhoneToolStripMenuItem);
+                Click(host, host.Form.oneUnitToolStripMenuItem);
+                Click(host, host.Form.oneUnitPariToolStripMenuItem);
+                host.WaitFor(() => host.Messages.Count == 4, 10, "three refusals");
+                Assert.StartsWith("(CODE E004)", host.Messages[1]);
+                Assert.Equal("No logo file is set for the connected handset.", host.Messages[2]);
+                Assert.StartsWith("(CODE E003)", host.Messages[3]);
+                Assert.Equal(0, handset.Count("ERASE") + handset.Count("WRITE"));
+            }
+        }
+
+        [Fact]
+        public void SameVersionIsReloadedOnlyWhenConfirmed()
+        {
+            string same = FirmwareFile.Write(NewFolder(), "same.bin", "01020305", "80");
+            using (var handset = new HandsetStandIn("--type", "300", "--firmware", same))
+            using (var host = new UiHost(Setup(Firmware("01020305", "80"))))
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                host.Answer = DialogResult.No;
+                Click(host, host.Form.onePhoneToolStripMenuItem);
+                host.WaitFor(() => host.Messages.Count == 1, 10, "same-version question");
+                Assert.StartsWith("Handset already loaded with selected firmware version.", host.Messages[0]);
+                System.Threading.Thread.Sleep(2000);
+                Assert.Equal(0, handset.Count("ERASE"));
+                host.Answer = DialogResult.Yes;
+                Click(host, host.Form.onePhoneToolStripMenuItem);
+                WaitStatus(host, host.Form.SoftwareUpgradeControl1, "Handset software upgrade complete.");
+                Assert.Equal(1, handset.Count("ERASE 0x088000"));
+            }
+        }
+
+        [Fact]
+        public void CompareFirmwareOrdersApplicationBeforePlatform()
+        {
+            Func<ushort, ushort, ushort, ushort, sFirmwareVersionInfo> v = (a, b, c, d) =>
+                new sFirmwareVersionInfo { AppVersion = a, AppSubVersion = b, PlatformVersion = c, PlatformSubVersion = d };
+            var handset = v(1, 2, 3, 4);
+            foreach (var (selected, expected) in new[] {
+                (v(1, 2, 3, 4), eFirmwareComparison.HS_SEL_FW_EQUALS_HS_FW),
+                (v(1, 2, 3, 5), eFirmwareComparison.HS_SEL_FW_HIGHER_THAN_HS_FW),
+                (v(1, 1, 9, 9), eFirmwareComparison.HS_SEL_FW_LOWER_THAN_HS_FW),
+                (v(2, 0, 0, 0), eFirmwareComparison.HS_SEL_FW_HIGHER_THAN_HS_FW) })
+            {
+                var s = selected;
+                Assert.Equal(expected, Module1.Compare_Firmware_Documentation(ref handset, ref s));
+            }
+        }
+    }
+}
