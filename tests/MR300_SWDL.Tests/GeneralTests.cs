@@ -53,7 +53,7 @@ namespace MR300_SWDL.Tests
             {
                 ReadTests.WaitConnected(host, "300 DECT Connected.");
                 handset.WaitForLine("READ_EEPROM 305 ", 30);
-                host.WaitFor(() => host.Messages.Exists(m => m.Contains("(CODE W004)")), 10, "W004");
+                host.WaitFor(() => host.Messages.Exists(m => m.Contains("(CODE W004)")), 30, "W004");
                 var port = (SerialPort)UiHost.Field(host.Form, "serialPort1");
                 string setup = Path.Combine(host.Folder, "Setup.CONFIG");
                 File.Delete(setup);

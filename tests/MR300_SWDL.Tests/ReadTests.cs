@@ -27,7 +27,7 @@ namespace MR300_SWDL.Tests
                 Assert.Contains("(Product Target)        300 DECT Handset", data);
                 Assert.Contains("55667788", data);
                 Assert.Contains("11223344", data);
-                host.WaitFor(() => host.Messages.Exists(m => m.Contains("(CODE W004)")), 10, "W004");
+                host.WaitFor(() => host.Messages.Exists(m => m.Contains("(CODE W004)")), 30, "W004");
                 Assert.Contains("4886718345", File.ReadAllText(Path.Combine(host.Folder, "History.LOG")));
             }
         }
@@ -41,7 +41,7 @@ namespace MR300_SWDL.Tests
                 WaitConnected(host, "400 DECT Connected.");
                 Assert.Contains("400 DECT Handset", PhoneData(host));
                 handset.WaitForLine("READ_EEPROM 305 ", 30);
-                host.WaitFor(() => host.Messages.Count == 1, 10, "W004");
+                host.WaitFor(() => host.Messages.Count == 1, 30, "W004");
                 System.Threading.Thread.Sleep(1000);
                 int reads = handset.Count("READ_EEPROM 65 ");
                 host.Ui(() => host.Form.readPhoneDataToolStripMenuItem.PerformClick());

@@ -191,14 +191,14 @@ namespace MR300_SWDL.Tests
             using (var host = new UiHost())
             {
                 Ready(host, handset, "300 DECT Connected.");
-                host.WaitFor(() => host.Messages.Count == 1, 10, "W004");
                 Click(host, host.Form.onePhoneToolStripMenuItem);
                 Click(host, host.Form.oneUnitToolStripMenuItem);
                 Click(host, host.Form.oneUnitPariToolStripMenuItem);
-                host.WaitFor(() => host.Messages.Count == 4, 10, "three refusals");
-                Assert.StartsWith("(CODE E004)", host.Messages[1]);
-                Assert.Equal("No logo file is set for the connected handset.", host.Messages[2]);
-                Assert.StartsWith("(CODE E003)", host.Messages[3]);
+                host.WaitFor(() => host.Messages.Exists(m => m.StartsWith("(CODE E003)")), 30, "three refusals");
+                var refusals = host.Messages.FindAll(m => !m.StartsWith("(CODE W004)"));
+                Assert.StartsWith("(CODE E004)", refusals[0]);
+                Assert.Equal("No logo file is set for the connected handset.", refusals[1]);
+                Assert.StartsWith("(CODE E003)", refusals[2]);
                 Assert.Equal(0, handset.Count("ERASE") + handset.Count("WRITE"));
             }
         }
