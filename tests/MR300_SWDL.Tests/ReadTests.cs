@@ -40,6 +40,9 @@ namespace MR300_SWDL.Tests
             {
                 WaitConnected(host, "400 DECT Connected.");
                 Assert.Contains("400 DECT Handset", PhoneData(host));
+                // Erased code flash: the version table is not read; erased PARK records read as empty.
+                Assert.Equal(0, handset.Lines.FindAll(l => l.StartsWith("READ_FLASH") && l.EndsWith(" 29")).Count);
+                Assert.Equal(0x1FFFFFFFFUL, ((sReadHandsetDataParams)UiHost.Field(host.Form.CommunicationsManager, "CurrentHandsetParameters")).PARK1);
                 handset.WaitForLine("READ_EEPROM 305 ", 30);
                 host.WaitFor(() => host.Messages.Count == 1, 30, "W004");
                 System.Threading.Thread.Sleep(1000);
