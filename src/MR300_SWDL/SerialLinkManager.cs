@@ -2449,6 +2449,15 @@ namespace MR300_SWDL
             case eDownloadFirmwareState.eDATA_LINK_MANAGER_DL_FW_VERIFY:
                 bTransferComplete = true;
 
+                // A code flash whose checksum is not the file's fails the upgrade, as a removal does.
+                if (ChecksumInReply() != uiCheckSumToValidate)
+                {
+                    raise_OnLinkManagerCurrentOperationStatusEvent(this, eHandsetOperationStatus.eOPERATION_FAILED);
+                    raise_OnLinkManagerSoftwareDownloadStatusEvent(10000, 1, "Handset software verification failed!");
+                    raise_OnLinkManagerNoComs_ResetLinkManager(this, "The handset's code flash does not match the firmware file. Please start the operation again.");
+                    break;
+                }
+
                 raise_OnLinkManagerCurrentOperationStatusEvent(this, eHandsetOperationStatus.eOPERATION_FINISHED);
                 raise_OnLinkManagerSoftwareDownloadStatusEvent(100, 100, "To be configured...");
                 
@@ -2999,7 +3008,7 @@ namespace MR300_SWDL
 
         /// <summary>
         /// Outside a combined upgrade this runs after UpdateByteCounters, so the progress counts
-        /// the chunk just written; the VERIFY reply is checked before it.
+        /// the chunk just written; UpdateByteCounters_UpgradeSoftware judges the VERIFY reply.
         /// </summary>
         private void UpdateGUI_UpgradeSoftware()
         {
@@ -3007,16 +3016,6 @@ namespace MR300_SWDL
             {
             case eDownloadFirmwareState.eDATA_LINK_MANAGER_DL_FW_DOWNLOAD:
                 raise_OnLinkManagerSoftwareDownloadStatusEvent(iTotalBytesToTransfer, iBytesTransferred, "To be configured...");
-                break;
-
-            // UpdateByteCounters_UpgradeSoftware ends the upgrade after this reply either way, so
-            // a mismatch is logged.
-            case eDownloadFirmwareState.eDATA_LINK_MANAGER_DL_FW_VERIFY:
-                if (ChecksumInReply() != uiCheckSumToValidate)
-                {
-                    GlobalObjects.GlobalLogger.Log_Error("Code flash checksum 0x" + ChecksumInReply().ToString("X") +
-                        " differs from the firmware file's 0x" + uiCheckSumToValidate.ToString("X") + ".", "SerialLinkManager::UpdateGUI_UpgradeSoftware");
-                }
                 break;
             }
         }
@@ -3036,11 +3035,15 @@ namespace MR300_SWDL
                 Array.Copy(baMSGBuffer, 2, baDataSectorBuffer, iBytesTransferred, baMSGBuffer[1] + 1);
                 break;
 
-            // Each verification sets the flag for its own write.
+            // Each verification sets the flag for its own write. Checksum replies raise no progress:
+            // the page would read one queued just before 100 of 100 as a second completion.
             case eDownloadLogoState.eDATA_LINK_MANAGER_VERIFY_DATA_SECTOR_FOR_TRANSFER:
             case eDownloadLogoState.eDATA_LINK_MANAGER_VERIFY_DATA_SAVE_SECTOR_FOR_TRANSFER:
                 bLogoDownloadChksumFailed = (ChecksumInReply() != uiCheckSumToValidate);
-                break;
+                return;
+
+            case eDownloadLogoState.eDATA_LINK_MANAGER_VERIFY_DL_CCIT_CHECKSUM:
+                return;
             }
 
             raise_OnLinkManagerLogoDownloadStatusEvent(iTotalBytesToTransfer, iBytesTransferred);

@@ -34,6 +34,8 @@ namespace Handset
         static readonly List<byte> rx = new List<byte>();
         static bool jumped, linked;   // 0xC0 sent after the jump frame; the program's 0xC0 echo received
         static byte[] lastReply;      // sent, not yet ACKed: sent again on NACK
+        static double owedMs;         // line time not yet slept (LineTime)
+        static int worn = -1;         // --worn: a flash address that no longer programs
 
         [StructLayout(LayoutKind.Sequential)]
         struct PollFd { public int fd; public short events, revents; }
@@ -73,6 +75,7 @@ namespace Handset
                     case "--system": system = value; break;
                     case "--radio": radio = value; break;
                     case "--firmware": firmware = value; break;
+                    case "--worn": worn = Convert.ToInt32(value, 16); break;
                     default: throw new ArgumentException("unknown option " + args[i - 1]);
                     }
                 }
@@ -113,7 +116,7 @@ namespace Handset
             catch (Exception e) when (e is ArgumentException || e is FormatException || e is OverflowException || e is IOException)
             {
                 Console.Error.WriteLine("Handset: " + e.Message);
-                Console.Error.WriteLine("usage: mono Handset.exe [--eeprom FILE] [--flash FILE] [--type 300|400] [--ipei HEX] [--park N=HEX[:PLI]]... [--system N] [--radio V] [--firmware FILE]");
+                Console.Error.WriteLine("usage: mono Handset.exe [--eeprom FILE] [--flash FILE] [--type 300|400] [--ipei HEX] [--park N=HEX[:PLI]]... [--system N] [--radio V] [--firmware FILE] [--worn HEXADDR]");
                 return 2;
             }
 
@@ -175,6 +178,7 @@ namespace Handset
                         if (count > 0)
                         {
                             rx.AddRange(buffer.Take((int)count));
+                            LineTime((int)count);
                             lastByte = DateTime.Now;
                             Serve();
                         }
@@ -228,6 +232,9 @@ namespace Handset
                         Log("JUMP ignored: port not at 38400 baud");
                         continue;
                     }
+                    // A jump starts the handset now on the tool: its images are read again from the files.
+                    eeprom = Load(eepromFile, EepromSize);
+                    flash = Load(flashFile, FlashSize);
                     jumped = true;
                     linked = false;
                     lastReply = null;
@@ -336,7 +343,8 @@ namespace Handset
                 if (!InFlash(a, n))
                     break;
                 for (int i = 0; i < n; i++)
-                    flash[a - FlashBase + i] &= f[5 + i];
+                    if (a + i != worn)
+                        flash[a - FlashBase + i] &= f[5 + i];
                 Save(flashFile, flash, a - FlashBase, n);
                 return Framed(new byte[] { code, 0 });
             }
@@ -443,8 +451,21 @@ namespace Handset
             return cfgetospeed(termios);
         }
 
+        /// <summary>A pseudo-terminal has no speed: bytes take here the time the tool's line gives them
+        /// (10 bits each at the port's baud rate), so replies come no faster than the device's.</summary>
+        static void LineTime(int bytes)
+        {
+            owedMs += bytes * 10000.0 / (Speed() == B57600 ? 57600 : 38400);
+            if (owedMs >= 1)
+            {
+                System.Threading.Thread.Sleep((int)owedMs);
+                owedMs -= (int)owedMs;
+            }
+        }
+
         static void Send(params byte[] data)
         {
+            LineTime(data.Length);
             for (int done = 0; done < data.Length; )
             {
                 long count = (long)write(master, data.Skip(done).ToArray(), (UIntPtr)(data.Length - done));

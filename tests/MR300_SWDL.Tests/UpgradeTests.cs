@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.IO.Ports;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -86,6 +88,20 @@ namespace MR300_SWDL.Tests
             host.Find<TextBox>(page, "tbPLIPARK1").Text = pli;
             page.button1_Click(null, EventArgs.Empty);
         });
+
+        /// <summary>The next handset on the tool: the link manager's removal step (StopManager(false)), then
+        /// the DSR change through SerialPort's own PinChanged, which Mono never raises by itself.</summary>
+        static void NextHandset(UiHost host, HandsetStandIn handset)
+        {
+            int reads = handset.Count("READ_EEPROM 305 ");
+            host.Form.CommunicationsManager.StopManager(false);
+            var port = (SerialPort)UiHost.Field(host.Form.CommunicationsManager, "ASerialPort");
+            object dsrChanged = typeof(SerialPinChangedEventArgs).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null,
+                new[] { typeof(SerialPinChange) }, null).Invoke(new object[] { SerialPinChange.DsrChanged });
+            typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance, null,
+                new[] { typeof(SerialPinChangedEventArgs) }, null).Invoke(port, new[] { dsrChanged });
+            host.WaitFor(() => handset.Count("READ_EEPROM 305 ") > reads, 60, "the next handset read");
+        }
 
         [Fact]
         public void SoftwareOnePhoneWritesFirmwareAndShowsNewVersion()
@@ -221,6 +237,131 @@ namespace MR300_SWDL.Tests
                 Click(host, host.Form.onePhoneToolStripMenuItem);
                 WaitStatus(host, host.Form.SoftwareUpgradeControl1, "Handset software upgrade complete.");
                 Assert.Equal(1, handset.Count("ERASE 0x088000"));
+            }
+        }
+
+        [Fact]
+        public void SoftwareMultiplePhonesResumesOnEachNextHandsetUntilEnded()
+        {
+            string old = FirmwareFile.Write(NewFolder(), "old.bin", "01020304", "80");
+            using (var handset = new HandsetStandIn("--type", "300", "--firmware", old))
+            using (var host = new UiHost(Setup(Firmware("01020305", "80"))))
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                Click(host, host.Form.multiplePhonesToolStripMenuItem);
+                WaitStatus(host, host.Form.SoftwareUpgradeControl1, "Handset 1 software upgrade complete.");
+                NextHandset(host, handset);
+                WaitStatus(host, host.Form.SoftwareUpgradeControl1, "Handset 2 software upgrade complete.");
+                Assert.Equal(2, handset.Count("ERASE 0x088000"));
+                Assert.Equal(FirmwareFile.Make("01020305", "80"), handset.Flash(0x88000, 4096));
+
+                host.Ui(() => host.Find<Button>(host.Form.SoftwareUpgradeControl1, "btnDisableMultipleUpgrades").PerformClick());
+                Assert.StartsWith("(CODE W008)", host.Messages[host.Messages.Count - 1]);
+                NextHandset(host, handset);
+                System.Threading.Thread.Sleep(2000);
+                Assert.Equal(2, handset.Count("ERASE 0x088000"));
+            }
+        }
+
+        [Fact]
+        public void LogoMultipleUnitsResumesOnNextHandset()
+        {
+            using (var handset = new HandsetStandIn("--type", "300"))
+            using (var host = new UiHost(Setup("x", Logo300())))
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                Click(host, host.Form.multipleUnitsToolStripMenuItem);
+                WaitStatus(host, host.Form.LogoUpgradeControl1, "Handset 1 logo upgrade complete.");
+                NextHandset(host, handset);
+                WaitStatus(host, host.Form.LogoUpgradeControl1, "Handset 2 logo upgrade complete.");
+                Assert.Equal(2, handset.Count("ERASE 0x086000"));
+                Assert.Equal(host.Form.CommunicationsManager.baMR300LogoBuffer, handset.Flash(0x86000 + 497, 457));
+            }
+        }
+
+        [Fact]
+        public void PariMultipleUnitsResumesOnNextHandset()
+        {
+            using (var handset = new HandsetStandIn("--type", "300", "--park", "1=0012345678:21"))
+            using (var host = new UiHost(Setup("x")))
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                byte[] fresh = File.ReadAllBytes(handset.EepromFile);
+                SetPark1(host, "12345670123", "17");
+                Click(host, host.Form.multipleUnitsPariToolStripMenuItem);
+                WaitStatus(host, host.Form.PARK_PARI_UpgradeControl1, "Handset 1 PARK upgrade complete.");
+                File.WriteAllBytes(handset.EepromFile, fresh);
+                NextHandset(host, handset);
+                WaitStatus(host, host.Form.PARK_PARI_UpgradeControl1, "Handset 2 PARK upgrade complete.");
+                Assert.Equal(2, handset.Count("WRITE_EEPROM 97 "));
+                Assert.Equal(15, handset.Eeprom(97, 6)[5]);
+            }
+        }
+
+        [Fact]
+        public void CustomMultipleUnitsResumesTheCombinedUpgradeOnNextHandset()
+        {
+            string old = FirmwareFile.Write(NewFolder(), "old.bin", "01020304", "80");
+            using (var handset = new HandsetStandIn("--type", "300", "--firmware", old))
+            using (var host = new UiHost(Setup(Firmware("01020305", "80"), Logo300())))
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                Click(host, host.Form.multipleUnitsCustomToolStripMenuItem);
+                host.Ui(() =>
+                {
+                    host.Find<CheckBox>(host.Form.CustomSelectionSetupControl1, "cbSoftware").Checked = true;
+                    host.Find<CheckBox>(host.Form.CustomSelectionSetupControl1, "cbLogo").Checked = true;
+                    host.Find<Button>(host.Form.CustomSelectionSetupControl1, "btnStart").PerformClick();
+                });
+                host.WaitFor(() => handset.Count("ERASE 0x086000") == 1, 120, "the first logo");
+                handset.WaitForLine("CHECKSUM 0x086000", 60);
+                System.Threading.Thread.Sleep(2000);
+                NextHandset(host, handset);
+                host.WaitFor(() => handset.Count("ERASE 0x086000") == 2, 120, "the second logo");
+                string[] lines = handset.Lines.ToArray();
+                int second = Array.FindLastIndex(lines, l => l.StartsWith("ERASE 0x088000"));
+                Assert.True(second > Array.FindIndex(lines, l => l.StartsWith("ERASE 0x086000")), string.Join(" | ", lines));
+                Assert.True(second < Array.FindLastIndex(lines, l => l.StartsWith("ERASE 0x086000")), string.Join(" | ", lines));
+            }
+        }
+
+        [Fact]
+        public void AbortStopsTheDownloadAndGivesTheMenusBack()
+        {
+            string old = FirmwareFile.Write(NewFolder(), "old.bin", "01020304", "80");
+            string folder = NewFolder();
+            File.WriteAllBytes(Path.Combine(folder, "fw.bin"), FirmwareFile.Make("01020305", "80", 65536));
+            using (var handset = new HandsetStandIn("--type", "300", "--firmware", old))
+            using (var host = new UiHost(Setup(folder)))
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                Click(host, host.Form.onePhoneToolStripMenuItem);
+                handset.WaitForLine("WRITE_FLASH 0x08A000", 60);
+                host.Ui(() => host.Find<Button>(host.Form.SoftwareUpgradeControl1, "btnAbort").PerformClick());
+                host.WaitFor(() => host.Messages.Contains("(CODE W001) Aborted"), 10, "W001");
+                int writes = handset.Count("WRITE_FLASH");
+                ReadTests.WaitConnected(host, "300 DECT Connected.");
+                host.WaitFor(() => ((Control)UiHost.Field(host.Form, "menuStrip1")).Enabled, 30, "the menus back");
+                Assert.True(handset.Count("WRITE_FLASH") <= writes + 1);
+                Assert.Equal(0, handset.Count("CHECKSUM"));
+                Assert.Equal("Current handset software upgrade aborted by user.", host.Ui(() => host.Find<Label>(host.Form.SoftwareUpgradeControl1, "lblStatus").Text));
+            }
+        }
+
+        [Fact]
+        public void FailedVerifyIsReportedAndNotCompleted()
+        {
+            string old = FirmwareFile.Write(NewFolder(), "old.bin", "01020304", "80");
+            using (var handset = new HandsetStandIn("--type", "300", "--firmware", old, "--worn", "88300"))
+            using (var host = new UiHost(Setup(Firmware("01020305", "80"))))
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                Click(host, host.Form.onePhoneToolStripMenuItem);
+                host.WaitFor(() => host.Messages.Exists(m => m.StartsWith("(CODE W001) The handset's code flash does not match")), 120, "W001");
+                handset.WaitForLine("CHECKSUM 0x088000", 5);
+                Assert.Equal("Handset software verification failed!", host.Ui(() => host.Find<Label>(host.Form.SoftwareUpgradeControl1, "lblStatus").Text));
+                Assert.DoesNotContain("complete", Status(host, host.Form.SoftwareUpgradeControl1));
+                Assert.DoesNotContain("01.02.03.05", File.ReadAllText(Path.Combine(host.Folder, "History.LOG")));
             }
         }
 
