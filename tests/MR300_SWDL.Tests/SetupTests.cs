@@ -26,19 +26,27 @@ namespace MR300_SWDL.Tests
         static object Private(object o, Type type, string name) =>
             type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-        /// <summary>Clicks the Binary Dir page's button and answers the folder dialog as a user does:
-        /// the folder is entered and OK pressed.</summary>
-        static void Choose(UiHost host, string path)
+        /// <summary>Clicks a page button that opens the setup page's folder or file dialog and answers
+        /// it as a user does: the folder or file name is entered and OK pressed.</summary>
+        static void Choose(UiHost host, string page, string button, string path)
         {
             ParameterSetupControl psc = host.Form.ParameterSetupControl1;
             var form = (Form)Private(psc.folderBrowserDialog1, typeof(CommonDialog), "form");
-            host.Form.BeginInvoke((Action)(() => host.Find<Button>(psc.ParameterBINARYSetupControl1, "btnSetBinaryDir").PerformClick()));
-            host.WaitFor(() => form.Visible, 10, "the folder dialog");
-            host.Ui(() =>
+            host.Form.BeginInvoke((Action)(() => host.Find<Button>(host.Find<Control>(psc, page), button).PerformClick()));
+            if (button == "btnSetLogo")
             {
-                psc.folderBrowserDialog1.SelectedPath = path;
-                ((Button)Private(psc.folderBrowserDialog1, typeof(FolderBrowserDialog), "okButton")).PerformClick();
-            });
+                host.AnswerFileDialog(psc.openFileDialog1, path);
+                form = (Form)Private(psc.openFileDialog1, typeof(CommonDialog), "form");
+            }
+            else
+            {
+                host.WaitFor(() => form.Visible, 10, "the folder dialog");
+                host.Ui(() =>
+                {
+                    psc.folderBrowserDialog1.SelectedPath = path;
+                    ((Button)Private(psc.folderBrowserDialog1, typeof(FolderBrowserDialog), "okButton")).PerformClick();
+                });
+            }
             host.WaitFor(() => !form.Visible, 10, "the dialog to close");
         }
 
@@ -71,13 +79,71 @@ namespace MR300_SWDL.Tests
             using (var host = new UiHost())
             {
                 Open(host, "Binary Dir - 300 DECT");
-                Choose(host, folder);
+                Choose(host, "ParameterBINARYSetupControl1", "btnSetBinaryDir", folder);
                 Assert.Contains("300 DECT Handset Binary directory: \n      " + folder, Shown(host));
                 Assert.Contains("300 DECT Handset Firmware file: \n      " + firmware, Shown(host));
                 Open(host, "Binary Dir - 400 DECT");
-                Choose(host, folder);
+                Choose(host, "ParameterBINARYSetupControl1", "btnSetBinaryDir", folder);
                 Assert.Contains("400 DECT Handset Firmware file: \n      " + NotSet, Shown(host));
                 Assert.Equal(firmware, host.Ui(() => host.Form.ParameterSetupControl1.CurrentSetupParameters.sMR300_Binary_File.Filename));
+            }
+        }
+
+        [Fact]
+        public void LogoFillsTheBufferOfItsHandsetTypeAndRefusesAWrongFile()
+        {
+            string folder = NewFolder();
+            string mono = Bmp(folder, "mono.bmp", 48, 76, 1), colour = Bmp(folder, "colour.bmp", 98, 50, 24);
+            byte[] expected = new byte[457];
+            Assert.True(Module1.ProcessBMPFile(mono, ref expected));
+            using (var host = new UiHost())
+            {
+                SerialLinkManager link = host.Form.CommunicationsManager;
+                Open(host, "Logo - 300 DECT");
+                Choose(host, "ParameterLOGOSetupControl1", "btnSetLogo", mono);
+                Assert.Equal(expected, link.baMR300LogoBuffer);
+                Assert.Contains("300 DECT Handset Logo path and file: \n      " + mono, Shown(host));
+                Assert.All(link.baMR400LogoBuffer, b => Assert.Equal(0, b));
+
+                Open(host, "Logo - 400 DECT");
+                Choose(host, "ParameterLOGOSetupControl1", "btnSetLogo", colour);
+                byte[] filled = (byte[])link.baMR400LogoBuffer.Clone();
+                Assert.Contains(filled, b => b != 0);
+                Choose(host, "ParameterLOGOSetupControl1", "btnSetLogo", mono);
+                host.WaitFor(() => host.Messages.Exists(m => m.Contains("invalid file size")), 10, "the refusal");
+                Assert.Equal(filled, link.baMR400LogoBuffer);
+                Assert.Contains("400 DECT Handset Logo path and file: \n      " + colour, Shown(host));
+            }
+        }
+
+        [Fact]
+        public void SetupConfigBringsBinaryDirAndLogosBackAtTheNextStart()
+        {
+            string folder = NewFolder();
+            string firmware = FirmwareFile.Write(folder, "fw300.bin", "01020304", "80");
+            string mono = Bmp(folder, "mono.bmp", 48, 76, 1), colour = Bmp(folder, "colour.bmp", 98, 50, 24);
+            string config;
+            byte[] logo300, logo400;
+            using (var host = new UiHost())
+            {
+                Open(host, "Binary Dir - 300 DECT");
+                Choose(host, "ParameterBINARYSetupControl1", "btnSetBinaryDir", folder);
+                Open(host, "Logo - 300 DECT");
+                Choose(host, "ParameterLOGOSetupControl1", "btnSetLogo", mono);
+                Open(host, "Logo - 400 DECT");
+                Choose(host, "ParameterLOGOSetupControl1", "btnSetLogo", colour);
+                logo300 = (byte[])host.Form.CommunicationsManager.baMR300LogoBuffer.Clone();
+                logo400 = (byte[])host.Form.CommunicationsManager.baMR400LogoBuffer.Clone();
+                config = Path.Combine(host.Folder, "Setup.CONFIG");
+            }
+            using (var host = new UiHost(f => File.Copy(config, Path.Combine(f, "Setup.CONFIG"))))
+            {
+                Open(host, "Binary Dir - 300 DECT");
+                Assert.Contains("300 DECT Handset Firmware file: \n      " + firmware, Shown(host));
+                Open(host, "Logo - 400 DECT");
+                Assert.Contains(colour, Shown(host));
+                Assert.Equal(logo300, host.Form.CommunicationsManager.baMR300LogoBuffer);
+                Assert.Equal(logo400, host.Form.CommunicationsManager.baMR400LogoBuffer);
             }
         }
 
@@ -116,6 +182,64 @@ namespace MR300_SWDL.Tests
                                                Bmp(folder, "d.bmp", 48, 76, 24), Path.Combine(folder, "text.bmp") })
                 Assert.False(Module1.ProcessBMPFile(refused, ref buffer), refused);
             Assert.All(buffer, b => Assert.Equal(0x5A, b));
+        }
+
+        [Fact]
+        public void ParkPageShowsTheHandsetParksAndHandsOnReplaceAndDelete()
+        {
+            using (var handset = new HandsetStandIn("--type", "300", "--park", "1=0012345678:21", "--park", "2=0000000777:10"))
+            using (var host = new UiHost())
+            {
+                handset.WaitForLine("READ_EEPROM 305 ", 60);
+                host.WaitFor(() => host.Messages.Exists(m => m.Contains("(CODE W004)")), 10, "W004");
+                ParameterSetupControl psc = Open(host, "PARK");
+                Control page = psc.ParameterPARKSetupControl1;
+                host.Ui(() =>
+                {
+                    Assert.Equal(Convert.ToString(0x12345678, 8), host.Find<TextBox>(page, "tbFindPARK1").Text);
+                    Assert.Equal(Convert.ToString(0x777, 8), host.Find<TextBox>(page, "tbFindPARK2").Text);
+                    host.Find<TextBox>(page, "tbReplacePARK1").Text = "1234567";
+                    host.Find<TextBox>(page, "tbPLIPARK1").Text = "21";
+                    host.Find<CheckBox>(page, "cbDelPARK2").Checked = true;
+                    host.Find<Button>(page, "btnSetPARKSearchAndReplaceInfo").PerformClick();
+                });
+                Assert.Contains("PARK 1)  Find (" + Convert.ToString(0x12345678, 8) + ") and replace with (1234567) , PLI : 21", Shown(host));
+                Assert.Contains("PARK 2)  Find (3567) and DELETE", Shown(host));
+                var info = (sPARKSearchAndReplaceInfo)UiHost.Field(host.Form.CommunicationsManager, "CurrentPARKSearchAndReplaceInfo");
+                Assert.Equal(new[] { true, false, false, false, false }, info.bDoPARKReplace);
+                Assert.Equal(new[] { false, true, false, false, false }, info.bDeleteItem);
+                Assert.Equal(Convert.ToUInt64("12345670000", 8), info.uiNewPARKValue[0]);
+                Assert.Equal((byte)17, info.bytePLI[0]);
+                Assert.Equal(0x777ul, info.uiSearchValue[1]);
+            }
+        }
+
+        [Fact]
+        public void ParkEntriesMustBeOctalWithAPliUpTo32AndAFindValue()
+        {
+            using (var host = new UiHost())
+            {
+                var page = Open(host, "PARK").ParameterPARKSetupControl1;
+                host.Ui(() => { for (int n = 1; n <= 5; n++) host.Find<TextBox>(page, "tbFindPARK" + n).Text = "17"; });
+                string[][] entries =
+                {
+                    new[] { "tbFindPARK1", "", "(CODE W009) Blank strings not allowed.", "17" },
+                    new[] { "tbPLIPARK1", "41", "(CODE W009) PARK length cannot be greater than 32 (40 in octal) bits.", "40" },
+                    new[] { "tbReplacePARK1", "129", "(CODE W009) PARK number must be entered in octal format.", "1234" },
+                    new[] { "tbPLIPARK1", "", "(CODE W009) Blank strings not allowed.", "40" },
+                };
+                // Each entry is validated as the page's validation runs it (Mono's close validates them all).
+                foreach (string[] e in entries)
+                {
+                    TextBox box = host.Find<TextBox>(page, e[0]);
+                    int boxes = host.Messages.Count;
+                    host.Ui(() => box.Text = e[1]);
+                    Assert.False(host.Ui(() => page.ValidateChildren()), e[0] + " " + e[1]);
+                    Assert.Equal(new[] { e[2] }, host.Messages.Skip(boxes).ToArray());
+                    host.Ui(() => box.Text = e[3]);
+                }
+                Assert.True(host.Ui(() => page.ValidateChildren()));
+            }
         }
 
         static void DeletePassword() => Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\RenbeZa\\SWDLA\\1.00", false);

@@ -79,6 +79,9 @@ namespace MR300_SWDL.Tests
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
             Func<Type, string, object> field = (t, n) => t.GetField(n, flags).GetValue(dialog);
             WaitFor(() => ((Form)field(typeof(CommonDialog), "form"))?.Visible == true, 10, "the file dialog");
+            // Mono's file view makes thumbnails of the folder's images on a thread of its own; a
+            // press before they are done deadlocks closing the dialog, so the test waits as a user does.
+            Thread.Sleep(2000);
             Ui(() =>
             {
                 ((ComboBox)field(typeof(FileDialog), "fileNameComboBox")).Text = fileName;
@@ -104,9 +107,9 @@ namespace MR300_SWDL.Tests
 
         public void Dispose()
         {
-            boxCloser.Dispose();
             try { Ui(() => Form.Close()); } catch (Exception) { }
             uiThread.Join(10000);
+            boxCloser.Dispose();
             // Form1 never stops its port search timer; the program's process ends with the window,
             // this test process does not, and the timer would take the next test's port.
             ((System.Timers.Timer)Field(Form, "PortSelectionTimer")).Dispose();
