@@ -51,7 +51,7 @@ namespace MR300_SWDL.Tests
         }
 
         /// <summary>An uncompressed BMP; 1 bit per pixel with a black and white palette.</summary>
-        static string Bmp(string folder, string name, int width, int height, int bpp)
+        internal static string Bmp(string folder, string name, int width, int height, int bpp)
         {
             int stride = (width * bpp + 31) / 32 * 4, offset = bpp == 1 ? 62 : 54;
             byte[] file = new byte[offset + stride * height];

@@ -31,40 +31,9 @@ namespace MR300_SWDL.Tests
             return folder;
         }
 
-        /// <summary>A 48 x 76 black and white BMP (300 logo).</summary>
-        static string Logo300()
-        {
-            byte[] bmp = new byte[62 + 8 * 76];
-            Header(bmp, 48, 76, 1, 62);
-            BitConverter.GetBytes(0x00FFFFFFu).CopyTo(bmp, 58);
-            for (int i = 62; i < bmp.Length; i++) bmp[i] = (byte)(i * 37);
-            string path = Path.Combine(NewFolder(), "logo300.bmp");
-            File.WriteAllBytes(path, bmp);
-            return path;
-        }
-
-        /// <summary>A 98 x 50 24-bit colour BMP (400 logo).</summary>
-        static string Logo400()
-        {
-            byte[] bmp = new byte[54 + 296 * 50];
-            Header(bmp, 98, 50, 24, 54);
-            for (int i = 54; i < bmp.Length; i++) bmp[i] = (byte)(i * 13);
-            string path = Path.Combine(NewFolder(), "logo400.bmp");
-            File.WriteAllBytes(path, bmp);
-            return path;
-        }
-
-        static void Header(byte[] bmp, int width, int height, int bits, int offset)
-        {
-            bmp[0] = (byte)'B'; bmp[1] = (byte)'M';
-            BitConverter.GetBytes(bmp.Length).CopyTo(bmp, 2);
-            BitConverter.GetBytes(offset).CopyTo(bmp, 10);
-            BitConverter.GetBytes(40).CopyTo(bmp, 14);
-            BitConverter.GetBytes(width).CopyTo(bmp, 18);
-            BitConverter.GetBytes(height).CopyTo(bmp, 22);
-            BitConverter.GetBytes((short)1).CopyTo(bmp, 26);
-            BitConverter.GetBytes((short)bits).CopyTo(bmp, 28);
-        }
+        /// <summary>A 48 x 76 black and white BMP (300 logo) and a 98 x 50 24-bit colour BMP (400 logo).</summary>
+        static string Logo300() => SetupTests.Bmp(NewFolder(), "logo300.bmp", 48, 76, 1);
+        static string Logo400() => SetupTests.Bmp(NewFolder(), "logo400.bmp", 98, 50, 24);
 
         static void Ready(UiHost host, HandsetStandIn handset, string status)
         {
