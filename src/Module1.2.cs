@@ -336,9 +336,9 @@ internal partial class Module1
 	internal static void dfz(string WarningMessage)
 	{
 		System.Console.Beep();
-		// The argument 128 here and 64 in dga are the only difference between the two beeps, apart
-		// from the caption and icon.
-		MessageBeep(128);
+		// The argument 48 (exclamation) here and 16 (hand) in dga are the only difference between
+		// the two beeps, apart from the caption and icon.
+		MessageBeep(48);
 		System.Windows.Forms.MessageBox.Show(WarningMessage, "* WARNING *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 	}
 
@@ -349,7 +349,7 @@ internal partial class Module1
 	internal static void dga(string ErrorMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(64);
+		MessageBeep(16);
 		System.Windows.Forms.MessageBox.Show(ErrorMessage, "* ERROR *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 	}
 
@@ -390,7 +390,9 @@ internal partial class Module1
 		{
 			registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\RenbeZa\\SWDLA\\1.00");
 			// OpenSubKey returns null, and does not throw, when the key is absent. The key is
-			// opened read-only here.
+			// opened read-only here, and only its presence is kept.
+			if (registryKey != null)
+				registryKey.Close();
 			return registryKey != null;
 		}
 		catch (System.ArgumentNullException)
@@ -442,6 +444,11 @@ internal partial class Module1
 			// Every failure, including one after a successful delete, returns false. In that case
 			// the old key may already be gone and no new one written.
 			return false;
+		}
+		finally
+		{
+			if (registryKey != null)
+				registryKey.Close();
 		}
 	}
 
@@ -789,7 +796,7 @@ internal partial class Module1
 	internal static void div(string WarningMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(128);
+		MessageBeep(48);
 		System.Windows.Forms.MessageBox.Show(WarningMessage, "* WARNING *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 	}
 
@@ -799,7 +806,7 @@ internal partial class Module1
 	internal static void diw(string ErrorMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(64);
+		MessageBeep(16);
 		System.Windows.Forms.MessageBox.Show(ErrorMessage, "* ERROR *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 	}
 
@@ -1139,14 +1146,14 @@ internal partial class Module1
 	internal static void dln(string WarningMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(128);
+		MessageBeep(48);
 		System.Windows.Forms.MessageBox.Show(WarningMessage, "* WARNING *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 	}
 
 	internal static void dlo(string ErrorMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(64);
+		MessageBeep(16);
 		System.Windows.Forms.MessageBox.Show(ErrorMessage, "* ERROR *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 	}
 
@@ -1486,14 +1493,14 @@ internal partial class Module1
 	internal static void dof(string WarningMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(128);
+		MessageBeep(48);
 		System.Windows.Forms.MessageBox.Show(WarningMessage, "* WARNING *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 	}
 
 	internal static void dog(string ErrorMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(64);
+		MessageBeep(16);
 		System.Windows.Forms.MessageBox.Show(ErrorMessage, "* ERROR *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 	}
 
@@ -1833,14 +1840,14 @@ internal partial class Module1
 	internal static void dqx(string WarningMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(128);
+		MessageBeep(48);
 		System.Windows.Forms.MessageBox.Show(WarningMessage, "* WARNING *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 	}
 
 	internal static void dqy(string ErrorMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(64);
+		MessageBeep(16);
 		System.Windows.Forms.MessageBox.Show(ErrorMessage, "* ERROR *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 	}
 
@@ -2180,14 +2187,14 @@ internal partial class Module1
 	internal static void dtp(string WarningMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(128);
+		MessageBeep(48);
 		System.Windows.Forms.MessageBox.Show(WarningMessage, "* WARNING *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 	}
 
 	internal static void dtq(string ErrorMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(64);
+		MessageBeep(16);
 		System.Windows.Forms.MessageBox.Show(ErrorMessage, "* ERROR *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 	}
 
@@ -2527,14 +2534,14 @@ internal partial class Module1
 	internal static void dwh(string WarningMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(128);
+		MessageBeep(48);
 		System.Windows.Forms.MessageBox.Show(WarningMessage, "* WARNING *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 	}
 
 	internal static void dwi(string ErrorMessage)
 	{
 		System.Console.Beep();
-		MessageBeep(64);
+		MessageBeep(16);
 		System.Windows.Forms.MessageBox.Show(ErrorMessage, "* ERROR *", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 	}
 

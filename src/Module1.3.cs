@@ -229,7 +229,7 @@ internal partial class Module1
     {
         Console.Beep();
 
-        MessageBeep(128);
+        MessageBeep(48);
 
         MessageBox.Show(WarningMessage, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
     }
@@ -242,7 +242,7 @@ internal partial class Module1
     {
         Console.Beep();
 
-        MessageBeep(64);
+        MessageBeep(16);
 
         MessageBox.Show(ErrorMessage, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
@@ -639,7 +639,7 @@ internal partial class Module1
     {
         Console.Beep();
 
-        MessageBeep(128);
+        MessageBeep(48);
 
         MessageBox.Show(WarningMessage, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
     }
@@ -651,7 +651,7 @@ internal partial class Module1
     {
         Console.Beep();
 
-        MessageBeep(64);
+        MessageBeep(16);
 
         MessageBox.Show(ErrorMessage, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
@@ -978,7 +978,7 @@ internal partial class Module1
     {
         Console.Beep();
 
-        MessageBeep(64);
+        MessageBeep(16);
 
         MessageBox.Show(ErrorMessage, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
@@ -1305,7 +1305,7 @@ internal partial class Module1
     {
         Console.Beep();
 
-        MessageBeep(128);
+        MessageBeep(48);
 
         MessageBox.Show(WarningMessage, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
     }
@@ -1317,7 +1317,7 @@ internal partial class Module1
     {
         Console.Beep();
 
-        MessageBeep(64);
+        MessageBeep(16);
 
         MessageBox.Show(ErrorMessage, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
@@ -1338,7 +1338,9 @@ internal partial class Module1
             // The entered password goes through dge before comparison. The registry value
             // "appdata" holds the dge output saved by StorePassword, not the plain text.
             byte[] enteredData = dge(Password);
-            byte[] storedData = (byte[])Registry.LocalMachine.OpenSubKey("SOFTWARE\\RenbeZa\\SWDLA\\1.00").GetValue("appdata");
+            RegistryKey passwordKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\RenbeZa\\SWDLA\\1.00");
+            byte[] storedData = (byte[])passwordKey.GetValue("appdata");
+            passwordKey.Close();
             int iLength = storedData.Length;
             // A length mismatch fails at once. With equal lengths every byte is compared, even
             // after a mismatch is found.
@@ -1385,6 +1387,11 @@ internal partial class Module1
         catch (Exception)
         {
             return false;
+        }
+        finally
+        {
+            if (key != null)
+                key.Close();
         }
     }
 
@@ -1725,7 +1732,7 @@ internal partial class Module1
     {
         Console.Beep();
 
-        MessageBeep(128);
+        MessageBeep(48);
 
         MessageBox.Show(WarningMessage, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
     }
@@ -2062,7 +2069,7 @@ internal partial class Module1
     {
         Console.Beep();
 
-        MessageBeep(128);
+        MessageBeep(48);
 
         MessageBox.Show(WarningMessage, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
     }
@@ -2074,7 +2081,7 @@ internal partial class Module1
     {
         Console.Beep();
 
-        MessageBeep(64);
+        MessageBeep(16);
 
         MessageBox.Show(ErrorMessage, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
@@ -2442,7 +2449,7 @@ internal partial class Module1
     {
         Console.Beep();
 
-        MessageBeep(128);
+        MessageBeep(48);
 
         MessageBox.Show(WarningMessage, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
     }
@@ -2454,7 +2461,7 @@ internal partial class Module1
     {
         Console.Beep();
 
-        MessageBeep(64);
+        MessageBeep(16);
 
         MessageBox.Show(ErrorMessage, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }

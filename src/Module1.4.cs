@@ -75,7 +75,7 @@ internal partial class Module1
 		{
 			string text = "ConvertBlackAndWhiteLogo : File too big.";
 			Console.Beep();
-			Module1.MessageBeep(64u);
+			Module1.MessageBeep(16u);
 			MessageBox.Show(text, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return false;
 		}
@@ -445,14 +445,14 @@ internal partial class Module1
 	internal static void ShowWarningA(string WarningMessage)
 	{
 		Console.Beep();
-		Module1.MessageBeep(128u);
+		Module1.MessageBeep(48u);
 		MessageBox.Show(WarningMessage, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 	}
 
 	internal static void ShowErrorA(string ErrorMessage)
 	{
 		Console.Beep();
-		Module1.MessageBeep(64u);
+		Module1.MessageBeep(16u);
 		MessageBox.Show(ErrorMessage, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 	}
 
@@ -793,14 +793,14 @@ internal partial class Module1
 	internal static void ShowWarningB(string WarningMessage)
 	{
 		Console.Beep();
-		Module1.MessageBeep(128u);
+		Module1.MessageBeep(48u);
 		MessageBox.Show(WarningMessage, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 	}
 
 	internal static void ShowErrorB(string ErrorMessage)
 	{
 		Console.Beep();
-		Module1.MessageBeep(64u);
+		Module1.MessageBeep(16u);
 		MessageBox.Show(ErrorMessage, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 	}
 
@@ -1146,14 +1146,14 @@ internal partial class Module1
 	internal static void ShowWarningC(string WarningMessage)
 	{
 		Console.Beep();
-		Module1.MessageBeep(128u);
+		Module1.MessageBeep(48u);
 		MessageBox.Show(WarningMessage, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 	}
 
 	internal static void ShowErrorC(string ErrorMessage)
 	{
 		Console.Beep();
-		Module1.MessageBeep(64u);
+		Module1.MessageBeep(16u);
 		MessageBox.Show(ErrorMessage, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 	}
 
@@ -1363,7 +1363,7 @@ internal partial class Module1
 		{
 			string text = "ConvertBlackAndWhiteLogo : File too big.";
 			Console.Beep();
-			Module1.MessageBeep(64u);
+			Module1.MessageBeep(16u);
 			MessageBox.Show(text, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return false;
 		}
@@ -1693,14 +1693,14 @@ internal partial class Module1
 	internal static void ShowWarningD(string WarningMessage)
 	{
 		Console.Beep();
-		Module1.MessageBeep(128u);
+		Module1.MessageBeep(48u);
 		MessageBox.Show(WarningMessage, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 	}
 
 	internal static void ShowErrorD(string ErrorMessage)
 	{
 		Console.Beep();
-		Module1.MessageBeep(64u);
+		Module1.MessageBeep(16u);
 		MessageBox.Show(ErrorMessage, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 	}
 
@@ -2042,14 +2042,14 @@ internal partial class Module1
 	internal static void ShowWarningE(string WarningMessage)
 	{
 		Console.Beep();
-		Module1.MessageBeep(128u);
+		Module1.MessageBeep(48u);
 		MessageBox.Show(WarningMessage, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 	}
 
 	internal static void ShowErrorE(string ErrorMessage)
 	{
 		Console.Beep();
-		Module1.MessageBeep(64u);
+		Module1.MessageBeep(16u);
 		MessageBox.Show(ErrorMessage, "* ERROR *", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 	}
 

@@ -2029,9 +2029,13 @@ namespace MR300_SWDL
 					{
 						// Check the device key again for all subkeys
 						Values = USBStorageKey.OpenSubKey(USBSUBKey[j] + "\\Device Parameters");
+						// An instance left partly installed has no Device Parameters key: it names no port.
+						if (Values == null)
+							continue;
 						// PortName under each instance's Device Parameters is the COM name Windows
 						// gave that instance, for example "COM5".
 						sPort = (string)Values.GetValue("PortName");
+						Values.Close();
 
 						// Cross-check whether this is a port known to Microsoft.
 						bActualPort = false;
@@ -2055,13 +2059,14 @@ namespace MR300_SWDL
 						} // end if
 
 
+						// Serial port can cause a crash again in the .Close() method, if the device has been removed immediately before - despite the registers being periodically scanned.
+						// The port is closed first: an open port refuses a new name.
+						if (serialPort1.IsOpen == true) serialPort1.Close();
+
 						// Set the port of interest on the port on which the CP2102 is enumerated.
 						serialPort1.PortName = sPort;
 						// Test that this is the correct port, by opening the port and seeing if the CTS and DSR pins
 						// are required high.
-               
-						// Serial port can cause a crash again in the .Close() method, if the device has been removed immediately before - despite the registers being periodically scanned.
-						if (serialPort1.IsOpen == true) serialPort1.Close();
 
 						// Also, note: The serial port might throw an exception, which we catch,
 						// which would occur in the .open method, if the port has used (i.e: by an X-modem download
@@ -2136,6 +2141,14 @@ namespace MR300_SWDL
 
 								} // end if			
 							} // end if
+							else
+							{
+								// CTS already high with DL raised: not the tool, so the port is closed as below.
+								serialPort1.Close();
+
+								// Delay for USB to settle.
+								Thread.Sleep(100);
+							}
 						}
 
 						// ON OR OFF:
@@ -2214,6 +2227,8 @@ namespace MR300_SWDL
 
 				finally
 				{
+					if (USBStorageKey != null)
+						USBStorageKey.Close();
 					// Always, always, always!
 					syncPoint = 0;
 				} // end finally
@@ -2253,6 +2268,8 @@ namespace MR300_SWDL
 
             // 0: DEVICE_NOTIFY_WINDOW_HANDLE
             iCheck = Module1.RegisterDeviceNotification(this.Handle, handle, 0);
+            // The filter is read during the call only.
+            Marshal.FreeHGlobal(handle);
 
             // A zero return means no interface notifications reach OnDeviceChange, so cable
             // removal is not seen there. This is only logged; the port selection timer still finds

@@ -337,7 +337,7 @@ namespace MR300_SWDL
                 }
 
             }catch (DirectoryNotFoundException){
-                Log_Error("DirectoryNotFoundException - The specified directory does not exist.", "MR300_400_Logger::Log_Error");
+                // Not logged here: this log's own folder is the one missing.
                 Module1.ErrorMessage("(CODE E009) DirectoryNotFoundException : the file '" + "Error.LOG" + "' path is incorrect/corrupt/invalid.");
             } catch (UnauthorizedAccessException){
                 Module1.ErrorMessage("(CODE E006) UnauthorizedAccessException : You do not have access permission on the '" + "Error.LOG" + "' file. A possible solution is to have an administrator of this computer delete the current LOG file.");

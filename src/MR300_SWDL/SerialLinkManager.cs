@@ -848,9 +848,9 @@ namespace MR300_SWDL
                     }
                     else if (uiTemp > iLengthOfMessage)
                     {
-                        // When more than one message is buffered, parsing restarts at index 1 of
-                        // baMSGBuffer.
-                        Buffer_NewMessage(ref baMSGBuffer, 1, uiTemp);
+                        // When more than one message is buffered, parsing restarts at index 0 of
+                        // baMSGBuffer, where the bytes after the one-byte message now start.
+                        Buffer_NewMessage(ref baMSGBuffer, 0, uiTemp);
                     }
                 }
                 else
@@ -1716,6 +1716,8 @@ namespace MR300_SWDL
                             raise_OnLinkManagerHandsetConnectionStatusEvent(this, eHandsetConnectionStatus.eIDLE, eHandsetType.eUnknown);
                             raise_OnLinkManagerCurrentOperationStatusEvent(this, eHandsetOperationStatus.eOPERATION_FAILED);
                             bHandsetConnectedToLinkManager = false;
+                            // No reply will end an EEPROM command now, so DSR changes count again.
+                            bEEPROMOperationPending = false;
                         }
                         else
                         {
