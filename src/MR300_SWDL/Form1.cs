@@ -2060,8 +2060,9 @@ namespace MR300_SWDL
 
 
 						// Serial port can cause a crash again in the .Close() method, if the device has been removed immediately before - despite the registers being periodically scanned.
-						// The port is closed first: an open port refuses a new name.
-						if (serialPort1.IsOpen == true) serialPort1.Close();
+						// The port is closed first: an open port refuses a new name. A tick that runs
+						// after the timer was stopped leaves the link manager's port alone.
+						if (serialPort1.IsOpen == true && PortSelectionTimer.Enabled) serialPort1.Close();
 
 						// Set the port of interest on the port on which the CP2102 is enumerated.
 						serialPort1.PortName = sPort;

@@ -33,8 +33,8 @@ namespace MR300_SWDL
 		// Current and max progress
 		int iCurrentLogoProgress;
 		/// <summary>
-		/// Latest values from UpdateLogoDownloadStatus, held for the deferred UI-thread update to
-		/// read.
+		/// Values of the UpdateLogoDownloadStatus call being shown, stored on the UI thread for
+		/// UpdateGUIWithDownloadStatus to read.
 		/// </summary>
 		int iCurrentLogoProgressMAX;
 
@@ -215,9 +215,6 @@ namespace MR300_SWDL
 		// Update status
 		public void UpdateLogoDownloadStatus(int iProgressMax, int iProgress)
 		{
-			iCurrentLogoProgress = iProgress;
-			iCurrentLogoProgressMAX = iProgressMax;
-
 			//Gets is a command has been sent to
 			//another thread, if so, invokerequired
 			//returns true. Delay the invoke so
@@ -226,11 +223,14 @@ namespace MR300_SWDL
 			if ( this.InvokeRequired )
 			{
 				// BeginInvoke queues the update and returns at once, so the caller is not held up
-				// by the redraw.
-				this.BeginInvoke( new OtherThreadDelegate( this.UpdateGUIWithDownloadStatus ) );
+				// by the redraw. The values go with the queued call, so a later report cannot
+				// overwrite them before they are shown.
+				this.BeginInvoke( new OtherThreadDelegate( () => this.UpdateLogoDownloadStatus( iProgressMax, iProgress ) ) );
 			}
 			else
 			{
+				iCurrentLogoProgress = iProgress;
+				iCurrentLogoProgressMAX = iProgressMax;
 				this.UpdateGUIWithDownloadStatus();
 			}
 		}

@@ -67,17 +67,23 @@ namespace MR300_SWDL
 
         
         /// <summary>
-        /// Called off the UI thread. The chunk is copied into this control's buffer, then written
-        /// to the file later on the UI thread.
+        /// Called off the UI thread. The chunk is copied at once, and it is put into this control's
+        /// buffer and written to the file later on the UI thread, so a chunk that arrives before
+        /// then cannot overwrite it.
         /// </summary>
         public void UpdateMemoryDumpToFileStatus(object Sender, byte[] baFileData, UInt16 Length, uint uiBytesDownloaded, uint uiTotalBytesToDownload)
         {
-            System.Array.Copy(baFileData, 0, this.baFileDataBuffer, 0, Length);
-            this.uiBytesRetrieved = uiBytesDownloaded;
-            this.uiTotalBytes = uiTotalBytesToDownload;
-            this.uiLength = Length;            
+            byte[] baChunk = new byte[Length];
+            System.Array.Copy(baFileData, 0, baChunk, 0, Length);
 
-            this.BeginInvoke(new OtherThreadDelegate(Delegate_UpdateMemoryDumpToFileStatus));
+            this.BeginInvoke(new OtherThreadDelegate(() =>
+            {
+                System.Array.Copy(baChunk, 0, this.baFileDataBuffer, 0, Length);
+                this.uiBytesRetrieved = uiBytesDownloaded;
+                this.uiTotalBytes = uiTotalBytesToDownload;
+                this.uiLength = Length;
+                Delegate_UpdateMemoryDumpToFileStatus();
+            }));
             
         }
 
@@ -231,6 +237,9 @@ namespace MR300_SWDL
                     string saveFileName = this.saveFileDialog1.FileName;
                     sNameOfFileToDump = saveFileName;
 
+                    // A dump that stopped early still holds its file: it is released first.
+                    if (bwFileWriter != null)
+                        bwFileWriter.Close();
                     // FileMode.Create overwrites an existing file of the same name.
                     this.fsFileStream = new FileStream(saveFileName, FileMode.Create);
                     bwFileWriter = new BinaryWriter(this.fsFileStream);

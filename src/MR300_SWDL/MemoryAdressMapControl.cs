@@ -471,8 +471,9 @@ namespace MR300_SWDL
 						uiMaxSectorOffsetSize = GetSectorSizeFromSectorName(sSelected);
 						uiSectorAddr = GetSectorStartAddressFromSectorName(sSelected);
 						uiDataSize = 0x1;
-						txtbxSize.Text = (0x1).ToString();
+						// As for screen dumps: the range first, so the size is capped in this sector.
 						Calculate_SaveAndDisplayAddressRange();
+						txtbxSize.Text = (0x1).ToString();
 
 						// The offset box is filled after the range is worked out; setting it fires
 						// the offset handler, which recomputes with offset 0 and re-checks the
@@ -486,8 +487,10 @@ namespace MR300_SWDL
 						uiMaxSectorOffsetSize = GetSectorSizeFromSectorName(sSelected);
 						uiSectorAddr = GetSectorStartAddressFromSectorName(sSelected);
 						uiDataSize = 0x100;
-						txtbxSize.Text = (0x100).ToString();
+						// The range is worked out before the size box is set, so its handler caps
+						// the size against this sector's start and not the one picked before.
 						Calculate_SaveAndDisplayAddressRange();
+						txtbxSize.Text = (0x100).ToString();
 						txtbxOffset.Text = uiSectorOffset.ToString("X");
 						break;
 
@@ -498,9 +501,9 @@ namespace MR300_SWDL
 						uiSectorAddr	= GetSectorStartAddressFromSectorName(sSelected);
 
 						uiDataSize = 0x1;
+						Calculate_SaveAndDisplayAddressRange();
 						txtbxSize.Text = (0x1).ToString();
 
-						Calculate_SaveAndDisplayAddressRange();
 						txtbxOffset.Text = uiSectorOffset.ToString("X");
 
 						break;
@@ -570,8 +573,8 @@ namespace MR300_SWDL
 						uiSectorOffset = (uint)ul;
 						Calculate_SaveAndDisplayAddressRange();
 						// Re-running the size check is needed because moving the offset shrinks
-						// the room left before 0x86000; without it a size that fit the old offset
-						// could stay too large.
+						// the room left before the sector's end; without it a size that fit the
+						// old offset could stay too large.
 						txtbxSize_TextChanged(txtbxSize, null);
 					}
 				}
@@ -606,8 +609,8 @@ namespace MR300_SWDL
 			uint ul;
 			bool bTestOk = true;
 			
-			//relative max size: up to the end of the data sector
-			uint uiMaxSizeOfSelectedArray = 0x86000
+			//relative max size: up to the end of the selected sector
+			uint uiMaxSizeOfSelectedArray = uiSectorAddr + uiMaxSectorOffsetSize
 				- uiDataStartAddress_calc; // -offset
 
 			try

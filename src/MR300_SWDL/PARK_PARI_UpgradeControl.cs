@@ -70,15 +70,17 @@ namespace MR300_SWDL
 
         /// <summary>
         /// Called off the UI thread. The delegate takes no arguments, so the values are stored in
-        /// fields and read later on the control's thread. BeginInvoke returns without waiting for
-        /// that.
+        /// fields on the control's thread, by the queued call itself, and read there. BeginInvoke
+        /// returns without waiting for that.
         /// </summary>
         public void UpdatePARKDownloadStatus(int MAXVal, int CurrentVal)
         {
-            iPARKDownloadStatusMAX = MAXVal;
-            iPARKDownloadStatusVal = CurrentVal;            
-
-            this.BeginInvoke(new OtherThreadDelegate(Delegate_UpdatePARKDownloadStatus));
+            this.BeginInvoke(new OtherThreadDelegate(() =>
+            {
+                iPARKDownloadStatusMAX = MAXVal;
+                iPARKDownloadStatusVal = CurrentVal;
+                Delegate_UpdatePARKDownloadStatus();
+            }));
         }
 
         private void Delegate_UpdatePARKDownloadStatus()

@@ -176,7 +176,7 @@ namespace MR300_SWDL
 			this.btnChngPsswd.Text = "Change Password";
 			this.btnChngPsswd.Click += new EventHandler(this.btnChngPsswd_Click);
 			this.tbOld.Location = new Point(0x6d, 110);
-			this.tbOld.Multiline = true;
+			this.tbOld.Multiline = false;
 			this.tbOld.Name = "tbOld";
 			this.tbOld.PasswordChar = '*';
 			this.tbOld.Size = new Size(0x89, 20);

@@ -175,8 +175,9 @@ namespace MR300_SWDL
 
     private void UpdateCurrentPARK_SearchAndReplace_Information()
     {
-      // PARK Search And Replace preparation.
-      if ((this.tbReplacePARK1.Text.Trim()!="" && this.tbPLIPARK1.Text.Trim()!="" && this.tbFindPARK1.Text.Trim()!="" && this.tbReplacePARK1.Text.Trim()!=this.tbFindPARK1.Text.Trim()) || (cbDelPARK1.Checked))
+      // PARK Search And Replace preparation. A Delete box with an empty Current field asks for
+      // nothing, as the status text says ("Entry is already deleted."), and its slot stays inactive.
+      if ((this.tbReplacePARK1.Text.Trim()!="" && this.tbPLIPARK1.Text.Trim()!="" && this.tbFindPARK1.Text.Trim()!="" && this.tbReplacePARK1.Text.Trim()!=this.tbFindPARK1.Text.Trim()) || (cbDelPARK1.Checked && this.tbFindPARK1.Text.Trim()!=""))
       {
         if (cbDelPARK1.Checked)
         {
@@ -211,7 +212,7 @@ namespace MR300_SWDL
         CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[0] = (UInt64)0;
       }
 
-      if ((this.tbReplacePARK2.Text.Trim()!="" && this.tbPLIPARK2.Text.Trim()!="" && this.tbFindPARK2.Text.Trim()!="" && this.tbReplacePARK2.Text.Trim()!=this.tbFindPARK2.Text.Trim()) || (cbDelPARK2.Checked))
+      if ((this.tbReplacePARK2.Text.Trim()!="" && this.tbPLIPARK2.Text.Trim()!="" && this.tbFindPARK2.Text.Trim()!="" && this.tbReplacePARK2.Text.Trim()!=this.tbFindPARK2.Text.Trim()) || (cbDelPARK2.Checked && this.tbFindPARK2.Text.Trim()!=""))
       {
         if (cbDelPARK2.Checked)
         {
@@ -237,7 +238,7 @@ namespace MR300_SWDL
         CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[1] = (UInt64)0;
       }
 
-      if ((this.tbReplacePARK3.Text.Trim()!="" && this.tbPLIPARK3.Text.Trim()!="" && this.tbFindPARK3.Text.Trim()!="" && this.tbReplacePARK3.Text.Trim()!=this.tbFindPARK3.Text.Trim()) || (cbDelPARK3.Checked))
+      if ((this.tbReplacePARK3.Text.Trim()!="" && this.tbPLIPARK3.Text.Trim()!="" && this.tbFindPARK3.Text.Trim()!="" && this.tbReplacePARK3.Text.Trim()!=this.tbFindPARK3.Text.Trim()) || (cbDelPARK3.Checked && this.tbFindPARK3.Text.Trim()!=""))
       {
         if (cbDelPARK3.Checked)
         {
@@ -262,7 +263,7 @@ namespace MR300_SWDL
         CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[2] = (UInt64)0;
       }
 
-      if ((this.tbReplacePARK4.Text.Trim()!="" && this.tbPLIPARK4.Text.Trim()!="" && this.tbFindPARK4.Text.Trim()!="" && this.tbReplacePARK4.Text.Trim()!=this.tbFindPARK4.Text.Trim()) || (cbDelPARK4.Checked))
+      if ((this.tbReplacePARK4.Text.Trim()!="" && this.tbPLIPARK4.Text.Trim()!="" && this.tbFindPARK4.Text.Trim()!="" && this.tbReplacePARK4.Text.Trim()!=this.tbFindPARK4.Text.Trim()) || (cbDelPARK4.Checked && this.tbFindPARK4.Text.Trim()!=""))
       {
         if (cbDelPARK4.Checked)
         {
@@ -287,7 +288,7 @@ namespace MR300_SWDL
         CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[3] = (UInt64)0;
       }
 
-      if ((this.tbReplacePARK5.Text.Trim()!="" && this.tbPLIPARK5.Text.Trim()!="" && this.tbFindPARK5.Text.Trim()!="" && this.tbReplacePARK5.Text.Trim()!=this.tbFindPARK5.Text.Trim()) || (cbDelPARK5.Checked))
+      if ((this.tbReplacePARK5.Text.Trim()!="" && this.tbPLIPARK5.Text.Trim()!="" && this.tbFindPARK5.Text.Trim()!="" && this.tbReplacePARK5.Text.Trim()!=this.tbFindPARK5.Text.Trim()) || (cbDelPARK5.Checked && this.tbFindPARK5.Text.Trim()!=""))
       {
         if (cbDelPARK5.Checked)
         {

@@ -377,7 +377,9 @@ namespace MR300_SWDL
 
             // Items are matched by their exact display text, so any change to the strings added in
             // VisibleChanged must be mirrored here. SelectedItem is null when the list has no
-            // selection, and ToString would then throw.
+            // selection, as while VisibleChanged clears it: there is nothing to open then.
+            if (lbParamToSet.SelectedItem == null)
+                return;
             if (lbParamToSet.SelectedItem.ToString() == "Binary Dir - 400 DECT")
             {
                 ParameterBINARYSetupControl1.Set_ColourScreenPhoneToBeUsed(true);

@@ -36,9 +36,8 @@ namespace MR300_SWDL
         // Current progress
         int iCurrentSoftwareProgress;
         /// <summary>
-        /// Latest values from UpdateSoftwareDownloadStatus, held in fields so the UI-thread update
-        /// can read them after BeginInvoke returns. A newer call may overwrite them before the
-        /// queued update runs, so it shows the newest values.
+        /// Values of the UpdateSoftwareDownloadStatus call being shown, stored on the UI thread
+        /// just before UpdateGUIWithDownloadStatus reads them.
         /// </summary>
         int iCurrentSoftwareProgressMAX;
         string sCurrentMessage;
@@ -232,12 +231,6 @@ namespace MR300_SWDL
         // Update status
         public void UpdateSoftwareDownloadStatus(int iProgressMax, int iProgress, string sMsg)
         {
-            // These three values are written before the thread check because the deferred update
-            // takes no arguments and reads the fields instead.
-            iCurrentSoftwareProgress = iProgress;
-            iCurrentSoftwareProgressMAX = iProgressMax;
-            sCurrentMessage = sMsg;
-
             //Gets is a command has been sent to
             //another thread, if so, invokerequired
             //returns true. Delay the invoke so
@@ -246,11 +239,16 @@ namespace MR300_SWDL
             if (this.InvokeRequired)
             {
                 // BeginInvoke queues the update without waiting, so the calling thread returns to
-                // its command handling at once.
-                this.BeginInvoke(new OtherThreadDelegate(this.UpdateGUIWithDownloadStatus));
+                // its command handling at once. The values go with the queued call, so a later
+                // report cannot overwrite them before they are shown.
+                this.BeginInvoke(new OtherThreadDelegate(() => this.UpdateSoftwareDownloadStatus(iProgressMax, iProgress, sMsg)));
             }
             else
             {
+                // The deferred update takes no arguments and reads these fields instead.
+                iCurrentSoftwareProgress = iProgress;
+                iCurrentSoftwareProgressMAX = iProgressMax;
+                sCurrentMessage = sMsg;
                 this.UpdateGUIWithDownloadStatus();
             }
         }

@@ -272,7 +272,9 @@ namespace MR300_SWDL
 					tokens = str.Split(charSeparators);
 
 					iSize	= tokens.Length;
-					for (i = 0; i < iSize; i++)
+					// Parsing stops once the 256-byte buffer is full; TextChanged has warned of the
+					// limit.
+					for (i = 0; i < iSize && j < baDataToWriteBuffer.Length; i++)
 					{
 						// Runs of spaces produce empty tokens, which are skipped and do not
 						// advance j.
@@ -318,8 +320,10 @@ namespace MR300_SWDL
 						Module1.MessageBeep(0x00000080);
 						MessageBox.Show(sStr, "* WARNING *", MessageBoxButtons.OK, 
 							MessageBoxIcon.Exclamation);
-						// Focus is returned to the box instead of cancelling the event.
+						// Focus is returned to the box and the event cancelled, so focus stays here
+						// until the errors are corrected.
 						rtbDataToWrite.Focus();
+						e.Cancel = true;
 					}
 					// The address map is given the parsed byte count, which replaces the estimate
 					// from TextChanged.
@@ -369,7 +373,8 @@ namespace MR300_SWDL
 				MessageBox.Show(sStr, "* ERROR *", MessageBoxButtons.OK, 
 					MessageBoxIcon.Error);
 			}
-			else
+			// The box is validated again, so data with errors in red is never written.
+			else if (this.ValidateChildren())
 			{				
 				// Downloads are disabled while the buffer, size and function type are set, then
 				// enabled, so the communications layer never starts with half-set data.

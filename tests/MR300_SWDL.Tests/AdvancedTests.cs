@@ -54,6 +54,8 @@ namespace MR300_SWDL.Tests
             {
                 Open(handset, host, f => f.memoryDumpToScreenToolStripMenuItem);
                 Control page = host.Form.MemDumpScreenControl1;
+                // A pick near the end of the data sector first: the next sector still dumps 256 bytes.
+                host.Ui(() => Select(host, 1, "1FF0"));
                 host.Ui(() => Select(host, 3, "200"));
                 host.Ui(() => host.Find<Button>(page, "btnDump").PerformClick());
                 RichTextBox dump = host.Find<RichTextBox>(page, "rtbMemDump");
@@ -81,6 +83,8 @@ namespace MR300_SWDL.Tests
                 });
                 host.Form.BeginInvoke((Action)(() => host.Find<Button>(page, "btnDump").PerformClick()));
                 host.AnswerFileDialog((FileDialog)UiHost.Field(page, "saveFileDialog1"), file);
+                // The window is busy while the chunks arrive, so all three wait for it together.
+                host.Ui(() => System.Threading.Thread.Sleep(3000));
                 host.WaitFor(() => host.Find<Label>(page, "lblStatus").Text == "Completed memory dump to file.", 60, "the dump");
                 Assert.Equal(new[] { 1, 1, 1 }, new[] { "0x088100 256", "0x088200 256", "0x088300 88" }.Select(c => handset.Count("READ_FLASH " + c)));
                 Assert.Equal(600, host.Ui(() => host.Find<ProgressBar>(page, "progressBar2").Value));
@@ -108,7 +112,7 @@ namespace MR300_SWDL.Tests
         }
 
         [Fact]
-        public void AddressMapKeepsOffsetInsideTheSectorAndSizeBeforeTheDataSaveSector()
+        public void AddressMapKeepsOffsetAndSizeInsideTheSelectedSector()
         {
             using (var handset = Handset())
             using (var host = new UiHost())
@@ -125,6 +129,8 @@ namespace MR300_SWDL.Tests
                 host.Ui(() => { Select(host, 1, "100"); size.Text = "9000"; });
                 Assert.Equal("7936", host.Ui(() => size.Text));
                 Assert.Equal(0x85FFFu, host.Form.MemoryAdressMapControl1.uiDataEndAddress_calc);
+                host.Ui(() => { Select(host, 3, "100"); size.Text = "40000"; });
+                Assert.Equal("32512", host.Ui(() => size.Text));
                 host.Ui(() => size.Text = "-5");
                 host.WaitFor(() => host.Messages.Exists(m => m == "(CODE W009) Only positive sizes allowed."), 10, "size W009");
             }
@@ -142,6 +148,11 @@ namespace MR300_SWDL.Tests
                 host.Ui(() => { Select(host, 0, "0"); Type(page, "AB ZZ 3E"); });
                 host.WaitFor(() => host.Messages.Exists(m => m == "(CODE W009) Please correct ALL occurences of the errors in red first."), 10, "W009");
                 host.Ui(() => { box.Select(3, 2); Assert.Equal(Color.Red, box.SelectionBackColor); });
+                // Focus stays in the box, and the write button writes nothing while errors stand.
+                Assert.Same(box, host.Ui(() => page.ParentForm.ActiveControl));
+                host.Ui(() => host.Find<Button>(page, "btnWriteToMem").PerformClick());
+                System.Threading.Thread.Sleep(2000);
+                Assert.Equal(0, handset.Count("ERASE") + handset.Count("WRITE"));
                 host.Ui(() => { box.Text = "  "; host.Find<Button>(page, "btnWriteToMem").PerformClick(); });
                 host.WaitFor(() => host.Messages.Contains("You are not allowed to write whitespace to FLASH."), 10, "refusal");
                 host.Ui(() => Type(page, "12  34 "));

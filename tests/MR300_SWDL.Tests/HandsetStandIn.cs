@@ -70,11 +70,14 @@ namespace MR300_SWDL.Tests
             lock (Lines) return Lines.FindAll(l => l.StartsWith(start)).Count;
         }
 
+        /// <summary>Sends the stand-in a signal: STOP leaves the tool's line silent, CONT answers again.</summary>
+        public void Signal(string name) => Process.Start("kill", "-" + name + " " + process.Id).WaitForExit();
+
         public void Dispose()
         {
             if (!process.HasExited)
             {
-                Process.Start("kill", "-TERM " + process.Id).WaitForExit();
+                Signal("TERM");
                 process.WaitForExit(10000);
             }
         }

@@ -33,6 +33,36 @@ namespace MR300_SWDL.Tests
         }
 
         [Fact]
+        public void PortSearchTakesTheToolAgainWhenItFindsThePortStillOpen()
+        {
+            using (var handset = new HandsetStandIn("--type", "300", "--ipei", "0123456789"))
+            using (var host = new UiHost())
+            {
+                WaitConnected(host, "300 DECT Connected.");
+                handset.WaitForLine("READ_EEPROM 305 ", 30);
+                // A removal leaves the port open (StopManager(false)); a link reset restarts the search.
+                host.Form.CommunicationsManager.StopManager(false);
+                ((System.Timers.Timer)UiHost.Field(host.Form, "PortSelectionTimer")).Start();
+                host.WaitFor(() => handset.Count("READ_EEPROM 305 ") == 2, 30, "the handset read again");
+            }
+        }
+
+        [Fact]
+        public void HandshakeByteBehindAnAcknowledgementInTheSameReadIsTaken()
+        {
+            using (var host = new UiHost())
+            {
+                var port = new System.IO.Ports.SerialPort();
+                var link = new SerialLinkManager(ref port);
+                object[] read = { new byte[] { 0x06, 0xC0 }, 0, 2 };
+                typeof(SerialLinkManager).GetMethod("Buffer_NewMessage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(link, read);
+                // 0xC0 switches the link to 57600 baud before it is echoed (the port here is closed).
+                Assert.Equal(57600, port.BaudRate);
+            }
+        }
+
+        [Fact]
         public void StartShows400HandsetAndReadPhoneDataReadsItAgain()
         {
             using (var handset = new HandsetStandIn("--type", "400", "--ipei", "0000000042"))

@@ -211,6 +211,17 @@ namespace MR300_SWDL.Tests
                 Assert.Equal(Convert.ToUInt64("12345670000", 8), info.uiNewPARKValue[0]);
                 Assert.Equal((byte)17, info.bytePLI[0]);
                 Assert.Equal(0x777ul, info.uiSearchValue[1]);
+
+                // A Delete box on a Current field never filled asks for nothing.
+                host.Ui(() =>
+                {
+                    host.Find<TextBox>(page, "tbFindPARK3").Text = "";
+                    host.Find<CheckBox>(page, "cbDelPARK3").Checked = true;
+                    host.Find<Button>(page, "btnSetPARKSearchAndReplaceInfo").PerformClick();
+                });
+                Assert.Contains("PARK 3)  Entry is already deleted.", Shown(host));
+                info = (sPARKSearchAndReplaceInfo)UiHost.Field(host.Form.CommunicationsManager, "CurrentPARKSearchAndReplaceInfo");
+                Assert.Equal(new[] { false, true, false, false, false }, info.bDeleteItem);
             }
         }
 
@@ -298,6 +309,10 @@ namespace MR300_SWDL.Tests
             {
                 Unlock(host, "1673");
                 ChangePassword(host, "1674", "abc", "abc");
+                // The old password is masked like the new ones (Mono's text document holds the mask).
+                TextBox old = host.Find<TextBox>(host.Form.ParameterSetupControl1.ParameterADVANCEDUpgradeControl1, "tbOld");
+                object document = typeof(TextBoxBase).GetField("document", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(old);
+                Assert.Equal("*", document.GetType().GetProperty("PasswordChar", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(document));
                 host.WaitFor(() => host.Messages.Contains("(CODE W015) Old password incorrect."), 10, "old refused");
                 ChangePassword(host, "1673", "abc", "abd");
                 host.WaitFor(() => host.Messages.Contains("(CODE W015) New passwords do not match."), 10, "mismatch refused");
@@ -330,6 +345,8 @@ namespace MR300_SWDL.Tests
                     Assert.Equal(on, host.Form.ParameterSetupControl1.bHandsetOperationCompleteBeepEnabled);
                     Assert.Contains("Sound alert on completion of all handset operations - " + (on ? "enabled." : "disabled."), Shown(host));
                 }
+                // A list left with no selection (as clearing it with one does on Windows) opens nothing.
+                host.Ui(() => host.Form.ParameterSetupControl1.lbParamToSet.SelectedIndex = -1);
             }
         }
     }

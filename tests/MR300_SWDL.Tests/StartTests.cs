@@ -21,5 +21,18 @@ namespace MR300_SWDL.Tests
                 });
             }
         }
+
+        [Fact]
+        public void ErrorLogInAFolderRemovedDuringTheSessionShowsE009()
+        {
+            using (var host = new UiHost())
+            {
+                string removed = System.IO.Path.Combine(host.Folder, "removed");
+                var logger = new MR300_400_Logger { HomeDirectory = removed };
+                host.Ui(() => logger.Log_Error("an error", "StartTests"));
+                Assert.Equal(new[] { "(CODE E009) DirectoryNotFoundException : the file 'Error.LOG' path is incorrect/corrupt/invalid." },
+                             host.Messages.ToArray());
+            }
+        }
     }
 }

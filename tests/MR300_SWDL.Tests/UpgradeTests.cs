@@ -142,6 +142,23 @@ namespace MR300_SWDL.Tests
         }
 
         [Fact]
+        public void PariWithASilentHandsetGivesUpAndHearsThePinsAgain()
+        {
+            using (var handset = new HandsetStandIn("--type", "300", "--park", "1=0012345678:21"))
+            using (var host = new UiHost(Setup("x")))
+            {
+                Ready(host, handset, "300 DECT Connected.");
+                SetPark1(host, "12345670123", "17");
+                handset.Signal("STOP");
+                Click(host, host.Form.oneUnitPariToolStripMenuItem);
+                host.WaitFor(() => host.Find<Label>(host.Form, "lblHandsetConnectedStatus").Text == "Disconnected.", 30, "the retries to run out");
+                bool pending = host.Form.CommunicationsManager.Is_EEPROM_OperationPending();
+                handset.Signal("CONT");
+                Assert.False(pending);
+            }
+        }
+
+        [Fact]
         public void CustomOneUnitRunsSoftwareLogoThenPark()
         {
             string old = FirmwareFile.Write(NewFolder(), "old.bin", "01020304", "80");
@@ -229,6 +246,29 @@ namespace MR300_SWDL.Tests
                 NextHandset(host, handset);
                 System.Threading.Thread.Sleep(2000);
                 Assert.Equal(2, handset.Count("ERASE 0x088000"));
+            }
+        }
+
+        [Fact]
+        public void SoftwareReportsQueuedBeforeTheWindowRunsCountOneHandset()
+        {
+            using (var host = new UiHost())
+            {
+                SoftwareUpgradeControl page = host.Form.SoftwareUpgradeControl1;
+                host.Ui(() =>
+                {
+                    page.SetUpgradeState(ePhoneMultiplicity.SINGLE_UPGRADE);
+                    host.Form.DisplayUserControl(page);
+                    // The link manager's thread reports three steps while the window is busy.
+                    var link = new System.Threading.Thread(() =>
+                    {
+                        foreach (int step in new[] { 50, 99, 100 })
+                            page.UpdateSoftwareDownloadStatus(100, step, "To be configured...");
+                    });
+                    link.Start();
+                    link.Join();
+                });
+                Assert.StartsWith("Handset 1 software upgrade complete.", Status(host, page));
             }
         }
 

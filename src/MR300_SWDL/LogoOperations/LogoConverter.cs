@@ -143,6 +143,9 @@ namespace MR300_SWDL.LogoOperations
                 }
                 catch (Exception ex)
                 {
+                    // Closing the stream releases the file; the reader holds nothing of its own.
+                    if (fsInFile != null)
+                        fsInFile.Close();
                     Module1.ErrorMessage(ex.Message);
                     GlobalObjects.GlobalLogger.Log_Error(ex.Message, "CBitmapFile::GetBitmapFileBytes");
                     return false;
@@ -186,8 +189,9 @@ namespace MR300_SWDL.LogoOperations
             iBitmapXSize = baInData[18];
             iBitmapYSize = baInData[22];
 
-            // Only a 98 x 50 bitmap at 24 bpp with padded rows has this file size
-            if (iFileSize == 14854)
+            // Only a 98 x 50 bitmap at 24 bpp with padded rows has this file size, and the file
+            // must hold all of it.
+            if (iFileSize == 14854 && baInData.Length >= iFileSize)
             {
                 if (iBitmapXSize != 98)
                 {
