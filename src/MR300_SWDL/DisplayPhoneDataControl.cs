@@ -94,7 +94,9 @@ namespace MR300_SWDL
             ParentAloneFormObj.CurrentConnectedHandsetInformationAsRead.RadioRegionalSetting = e.RadioRegionalSetting;
             ParentAloneFormObj.CurrentConnectedHandsetInformationAsRead.SoftwareTarget = e.SoftwareTarget;
 
-            if (InvokeRequired)
+            // Under Mono a page without a window of its own (never shown yet) does not know its
+            // thread, so the form is asked too.
+            if (InvokeRequired || ParentAloneFormObj.InvokeRequired)
             {
                 // We're not in the UI thread, 
                 // so we need to call BeginInvoke

@@ -220,7 +220,8 @@ namespace MR300_SWDL
 			//returns true. Delay the invoke so
 			//that the command handling is complete (i.e. next
 			//command can be processed)
-			if ( this.InvokeRequired )
+			// Under Mono a page never shown yet does not know its thread, so the form is asked too.
+			if ( this.InvokeRequired || this.Parent.InvokeRequired )
 			{
 				// BeginInvoke queues the update and returns at once, so the caller is not held up
 				// by the redraw. The values go with the queued call, so a later report cannot

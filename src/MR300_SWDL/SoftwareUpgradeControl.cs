@@ -236,7 +236,8 @@ namespace MR300_SWDL
             //returns true. Delay the invoke so
             //that the command handling is complete (i.e. next
             //command can be processed)
-            if (this.InvokeRequired)
+            // Under Mono a page never shown yet does not know its thread, so the form is asked too.
+            if (this.InvokeRequired || this.Parent.InvokeRequired)
             {
                 // BeginInvoke queues the update without waiting, so the calling thread returns to
                 // its command handling at once. The values go with the queued call, so a later
