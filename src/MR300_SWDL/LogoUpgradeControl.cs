@@ -15,7 +15,7 @@ namespace MR300_SWDL
 		/// Chosen by SetUpgradeState. It selects the status text, the completion handling and the
 		/// third menu path label.
 		/// </summary>
-		private ePhoneMultiplicity CurrentDownloadMultiplicity = ePhoneMultiplicity.NO_MULTIPLICITY;
+		private ePhoneMultiplicity CurrentDownloadMultiplicity = ePhoneMultiplicity.E_SINGLE_HANDSET;
         private System.Windows.Forms.Button btnDisableMultipleUpgrades;
 
         // Count of digi handsets upgraded
@@ -45,18 +45,18 @@ namespace MR300_SWDL
 	    }
 
         /// <summary>
-        /// Resets the panel for a new logo run. NO_MULTIPLICITY hides the end-multiple button and
-        /// SINGLE_UPGRADE shows it. The handset count restarts at zero.
+        /// Resets the panel for a new logo run. E_SINGLE_HANDSET hides the end-multiple button and
+        /// E_MULTIPLE_HANDSETS shows it. The handset count restarts at zero.
         /// </summary>
         public void SetUpgradeState(ePhoneMultiplicity Multiplicity)
         {
             CurrentDownloadMultiplicity = Multiplicity;
 
-            if (ePhoneMultiplicity.NO_MULTIPLICITY == Multiplicity)
+            if (ePhoneMultiplicity.E_SINGLE_HANDSET == Multiplicity)
             {
                 btnDisableMultipleUpgrades.Visible = false;
             }
-            else if (ePhoneMultiplicity.SINGLE_UPGRADE == Multiplicity)
+            else if (ePhoneMultiplicity.E_MULTIPLE_HANDSETS == Multiplicity)
             {
                 btnDisableMultipleUpgrades.Visible = true;
             }
@@ -266,11 +266,11 @@ namespace MR300_SWDL
 
                 switch (CurrentDownloadMultiplicity)
                 {
-                    case ePhoneMultiplicity.NO_MULTIPLICITY:
+                    case ePhoneMultiplicity.E_SINGLE_HANDSET:
                         Parent.SetLevelThreeFunctionPath(Parent.oneUnitToolStripMenuItem.Image, "Single Unit");
                         break;
 
-                    case ePhoneMultiplicity.SINGLE_UPGRADE:
+                    case ePhoneMultiplicity.E_MULTIPLE_HANDSETS:
                         Parent.SetLevelThreeFunctionPath(Parent.multipleUnitsToolStripMenuItem.Image, "Multiple Units");
                         break;
                 }
@@ -307,7 +307,7 @@ namespace MR300_SWDL
 
             switch (CurrentDownloadMultiplicity)
             {
-                case ePhoneMultiplicity.NO_MULTIPLICITY:
+                case ePhoneMultiplicity.E_SINGLE_HANDSET:
                     lblStatus.Text = "Handset logo upgrade in progress...";
                     rtbStatus.Text = "";
 
@@ -326,7 +326,7 @@ namespace MR300_SWDL
                     }
                     break;
 
-                case ePhoneMultiplicity.SINGLE_UPGRADE:
+                case ePhoneMultiplicity.E_MULTIPLE_HANDSETS:
                     lblStatus.Text = "Handset " + (iHandsetUpgradeCount + 1) + " logo upgrade in progress...";
                     rtbStatus.Text = "";
 
@@ -388,7 +388,7 @@ namespace MR300_SWDL
             MessageBox.Show(strMsg, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
             // Multiple upgrades to normal upgrades
-            Parent.CommunicationsManager.SetFunctionType(eFunctionType.TYPE_SW_DOWNLOAD, ePhoneMultiplicity.NO_MULTIPLICITY);
+            Parent.CommunicationsManager.SetFunctionType(eFunctionType.eNXP_DL_COMPLETE, ePhoneMultiplicity.E_SINGLE_HANDSET);
         }
         #endregion
 	}

@@ -267,7 +267,7 @@ namespace MR300_SWDL
 
         /// <summary>
         /// Downloads are switched off at the communications manager before the display is reset and
-        /// the handset status is set back to unlocked.
+        /// the handset operation is reported aborted.
         /// </summary>
         private void btnAbort_Click(object sender, System.EventArgs e)
         {            
@@ -279,7 +279,7 @@ namespace MR300_SWDL
             this.rtbStatus.Text = "This function has been terminated.";
             this.rtbStatus.Text += "\n\nTo proceed with this function re-start it from the menu.";
 
-            ((Form1)this.Parent).SetHandsetOperationStatus(eHandsetOperationStatus.HANDSET_UNLOCKED);
+            ((Form1)this.Parent).SetHandsetOperationStatus(eHandsetOperationStatus.HANDSET_OPERATION_ABORT);
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace MR300_SWDL
             Module1.MessageBeep(0x00000080);
 
             MessageBox.Show(s_GUI_Updater, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            ((Form1)this.Parent).CommunicationsManager.SetFunctionType(eFunctionType.MULTIPLE_DELETE_AND_DOWNLOAD, ePhoneMultiplicity.SINGLE_PHONE);
+            ((Form1)this.Parent).CommunicationsManager.SetFunctionType(eFunctionType.eNXP_DL_COMPLETE, ePhoneMultiplicity.SINGLE_PHONE);
                       
             this.btnAbort.Visible = false;
             this.btnDisableMultipleUpgrades.Visible = false;

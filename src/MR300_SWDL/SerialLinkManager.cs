@@ -1831,11 +1831,11 @@ namespace MR300_SWDL
                         // the resume target. The handset data is then read first, and
                         // UpdateByteCounters_ReadHandsetData restarts the stored operation once
                         // the PARK reads finish.
-                        if (CurrentMultiplicity == ePhoneMultiplicity.eONE)
+                        if (CurrentMultiplicity == ePhoneMultiplicity.E_MULTIPLE_HANDSETS)
                         {
                             bResumeUploads = true;					    
                             ResumeDownloadType = CurrentDownloadType;
-                            ResumeMultiplicity = ePhoneMultiplicity.eONE;
+                            ResumeMultiplicity = ePhoneMultiplicity.E_MULTIPLE_HANDSETS;
                         }
                         else
                         {
@@ -1846,7 +1846,7 @@ namespace MR300_SWDL
                         // step before the PARK reads.
                         bInitializationComplete = false;
                         bGetPhoneIPEI = true;
-                        SetFunctionType(eFunctionType.eNXP_DL_READ_HANDSET_DATA, ePhoneMultiplicity.eZERO); 
+                        SetFunctionType(eFunctionType.eNXP_DL_READ_HANDSET_DATA, ePhoneMultiplicity.E_SINGLE_HANDSET); 
                         EnableDownloads(true);
                     }
                     else
@@ -3239,7 +3239,7 @@ namespace MR300_SWDL
                 // Disabling clears the resume target, so a later handshake will not restart the
                 // cancelled operation.
                 SetManagerState(eManagerState.eDATA_LINK_MANAGER_DISPOSED);
-                ResumeMultiplicity = ePhoneMultiplicity.eZERO;
+                ResumeMultiplicity = ePhoneMultiplicity.E_SINGLE_HANDSET;
                 ResumeDownloadType = eFunctionType.eNXP_DL_COMPLETE;
             }
         }
@@ -3506,7 +3506,7 @@ namespace MR300_SWDL
 
             bMessageLengthUnknown = false;
             ResumeDownloadType = eFunctionType.eNXP_DL_COMPLETE;
-            ResumeMultiplicity = ePhoneMultiplicity.eZERO;
+            ResumeMultiplicity = ePhoneMultiplicity.E_SINGLE_HANDSET;
 
             // The timer, data and pin handlers all drive the same state, which is why
             // OnSerialDataRX and OnTick coordinate through syncPointOnTick.

@@ -25,10 +25,10 @@ namespace MR300_SWDL
 
         /// <summary>
         /// Chosen by SetUpgradeState; picks the status text and completion handling in
-        /// UpdateGUIWithDownloadStatus. Values other than NO_MULTIPLICITY and SINGLE_UPGRADE fall
+        /// UpdateGUIWithDownloadStatus. Values other than E_SINGLE_HANDSET and E_MULTIPLE_HANDSETS fall
         /// to the default branch, which leaves the labels untouched.
         /// </summary>
-        private ePhoneMultiplicity CurrentDownloadMultiplicity = ePhoneMultiplicity.NO_MULTIPLICITY;
+        private ePhoneMultiplicity CurrentDownloadMultiplicity = ePhoneMultiplicity.E_SINGLE_HANDSET;
 
         // Count of digi handsets upgraded
         int iHandsetUpgradeCount = 0;
@@ -49,19 +49,19 @@ namespace MR300_SWDL
         }
 
         /// <summary>
-        /// Resets the panel for a new run. NO_MULTIPLICITY hides the end-multiple button,
-        /// SINGLE_UPGRADE shows it, and any other value leaves its visibility as it was. The
+        /// Resets the panel for a new run. E_SINGLE_HANDSET hides the end-multiple button,
+        /// E_MULTIPLE_HANDSETS shows it, and any other value leaves its visibility as it was. The
         /// handset count restarts at zero, so numbering begins at "Handset 1".
         /// </summary>
         public void SetUpgradeState(ePhoneMultiplicity Multiplicity)
         {
             CurrentDownloadMultiplicity = Multiplicity;
 
-            if (ePhoneMultiplicity.NO_MULTIPLICITY == Multiplicity)
+            if (ePhoneMultiplicity.E_SINGLE_HANDSET == Multiplicity)
             {
                 btnDisableMultipleUpgrades.Visible = false;
             }
-            else if (ePhoneMultiplicity.SINGLE_UPGRADE == Multiplicity)
+            else if (ePhoneMultiplicity.E_MULTIPLE_HANDSETS == Multiplicity)
             {
                 btnDisableMultipleUpgrades.Visible = true;
             }
@@ -295,11 +295,11 @@ namespace MR300_SWDL
 
                 switch (CurrentDownloadMultiplicity)
                 {
-                    case ePhoneMultiplicity.NO_MULTIPLICITY:
+                    case ePhoneMultiplicity.E_SINGLE_HANDSET:
                         Parent.SetLevelThreeFunctionPath(Parent.onePhoneToolStripMenuItem.Image, "Single Unit");
                         break;
 
-                    case ePhoneMultiplicity.SINGLE_UPGRADE:
+                    case ePhoneMultiplicity.E_MULTIPLE_HANDSETS:
                         Parent.SetLevelThreeFunctionPath(Parent.multiplePhonesToolStripMenuItem.Image, "Multiple Units");
                         break;
                 }
@@ -343,7 +343,7 @@ namespace MR300_SWDL
 
                 switch (CurrentDownloadMultiplicity)
                 {
-                    case ePhoneMultiplicity.NO_MULTIPLICITY:
+                    case ePhoneMultiplicity.E_SINGLE_HANDSET:
                         // This is the placeholder message. It is replaced by generic progress text
                         // so the operator never sees it.
                         if (sCurrentMessage != "To be configured...")
@@ -373,7 +373,7 @@ namespace MR300_SWDL
                         }
                         break;
 
-                    case ePhoneMultiplicity.SINGLE_UPGRADE:
+                    case ePhoneMultiplicity.E_MULTIPLE_HANDSETS:
                         if (sCurrentMessage != "To be configured...")
                         {
                             lblStatus.Text = sCurrentMessage;
@@ -452,7 +452,7 @@ namespace MR300_SWDL
                 MessageBox.Show(strMsg, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                 // Multiple upgrades to normal upgrades
-                Parent.CommunicationsManager.SetFunctionType(eFunctionType.TYPE_SW_DOWNLOAD, ePhoneMultiplicity.NO_MULTIPLICITY);
+                Parent.CommunicationsManager.SetFunctionType(eFunctionType.eNXP_DL_COMPLETE, ePhoneMultiplicity.E_SINGLE_HANDSET);
 
                 // Clean up
                 btnAbort.Visible = false;

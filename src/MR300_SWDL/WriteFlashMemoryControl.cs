@@ -380,7 +380,7 @@ namespace MR300_SWDL
 				// enabled, so the communications layer never starts with half-set data.
 				pMother.CommunicationsManager.EnableDownloads(false);				
 				pMother.CommunicationsManager.SetWriteToFlashData(baDataToWriteBuffer, iDataToWriteSize);
-				pMother.CommunicationsManager.SetFunctionType(eFunctionType.WriteFlashMemory, ePhoneMultiplicity.Single);				
+				pMother.CommunicationsManager.SetFunctionType(eFunctionType.WriteFlashMemory, ePhoneMultiplicity.E_SINGLE_HANDSET);				
 				pMother.CommunicationsManager.EnableDownloads(true);
 			}
 		}//private void btnWriteToMem_Click(object sender, System.EventArgs e)

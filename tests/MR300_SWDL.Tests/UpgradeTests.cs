@@ -257,7 +257,7 @@ namespace MR300_SWDL.Tests
                 SoftwareUpgradeControl page = host.Form.SoftwareUpgradeControl1;
                 host.Ui(() =>
                 {
-                    page.SetUpgradeState(ePhoneMultiplicity.SINGLE_UPGRADE);
+                    page.SetUpgradeState(ePhoneMultiplicity.E_MULTIPLE_HANDSETS);
                     host.Form.DisplayUserControl(page);
                     // The link manager's thread reports three steps while the window is busy.
                     var link = new System.Threading.Thread(() =>
