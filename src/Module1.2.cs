@@ -367,7 +367,7 @@ internal partial class Module1
 	/// same input always gives the same digest. Changing either wrapper string, or the encoding,
 	/// changes every stored value.
 	/// </summary>
-	internal static byte[] dge(string StringToHash)
+	internal static byte[] HashPassword(string StringToHash)
 	{
 		byte[] bytes;
 		// The wrappers are added before encoding, so the bytes hashed are the UTF-16 form of the
@@ -383,7 +383,7 @@ internal partial class Module1
 	/// The bool is marshalled as one byte for callers across an interop boundary.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static bool dgf()
+	internal static bool IsPasswordStored()
 	{
 		Microsoft.Win32.RegistryKey registryKey = null;
 		try
@@ -420,15 +420,16 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool RestoreFactoryPassword()
 	{
-		// The hash is computed before the try block. Nothing in dge is inside this method's catch.
-		byte[] value = dge("1673");
+		// The hash is computed before the try block. Nothing in HashPassword is inside this method's
+		// catch.
+		byte[] value = HashPassword("1673");
 		Microsoft.Win32.RegistryKey registryKey = null;
 		try
 		{
-			// The delete runs only when dgf reports the key as present, because DeleteSubKey
-			// throws on a missing key. DeleteSubKey also throws if the key has child keys, and
+			// The delete runs only when IsPasswordStored reports the key as present, because
+			// DeleteSubKey throws on a missing key. DeleteSubKey also throws if the key has child keys, and
 			// that case ends in the catch with false.
-			if (dgf())
+			if (IsPasswordStored())
 			{
 				Microsoft.Win32.Registry.LocalMachine.DeleteSubKey("SOFTWARE\\RenbeZa\\SWDLA\\1.00");
 			}

@@ -235,7 +235,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same sequence as the warning helper, but with the 64 sound code and an error icon and title;
+    /// Same sequence as the warning helper, but with the 16 sound code and an error icon and title;
     /// it blocks until dismissed.
     /// </summary>
     internal static void ErrorMessage(string ErrorMessage)
@@ -1329,15 +1329,15 @@ internal partial class Module1
     internal static bool CheckPassword(string Password)
     {
         // A new machine has no password stored yet: the factory password is stored first, once.
-        if (!dgf())
+        if (!IsPasswordStored())
         {
             RestoreFactoryPassword();
         }
-        if (dgf())
+        if (IsPasswordStored())
         {
-            // The entered password goes through dge before comparison. The registry value
-            // "appdata" holds the dge output saved by StorePassword, not the plain text.
-            byte[] enteredData = dge(Password);
+            // The entered password goes through HashPassword before comparison. The registry value
+            // "appdata" holds the HashPassword output saved by StorePassword, not the plain text.
+            byte[] enteredData = HashPassword(Password);
             RegistryKey passwordKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\RenbeZa\\SWDLA\\1.00");
             byte[] storedData = (byte[])passwordKey.GetValue("appdata");
             passwordKey.Close();
@@ -1360,19 +1360,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Writes the dge form of sNewPW as a binary "appdata" value. Returns false if any registry
+    /// Writes the HashPassword form of sNewPW as a binary "appdata" value. Returns false if any registry
     /// step throws. Writing under HKEY_LOCAL_MACHINE normally needs administrator rights.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool StorePassword(string sNewPW)
     {
         RegistryKey key = null;
-        // Encoded before the try, so any exception from dge reaches the caller rather than
+        // Encoded before the try, so any exception from HashPassword reaches the caller rather than
         // becoming false.
-        byte[] newData = dge(sNewPW);
+        byte[] newData = HashPassword(sNewPW);
         try
         {
-            if (dgf())
+            if (IsPasswordStored())
             {
                 // Deleting first means the recreated key holds only the new value and none of the
                 // old ones.
@@ -2096,11 +2096,10 @@ internal partial class Module1
     {
         int i;
         uint uiCalculatedCrc = 0;
-        var loopTo = iSize;
         // Starting at 4 rather than 0 is what leaves the leading four bytes out of the sum;
         // changing the start changes every checksum.
-        for (i = 4; i < loopTo; i++)
-            uiCalculatedCrc = (uint)(Data[i] + uiCalculatedCrc);
+        for (i = 4; i < iSize; i++)
+            uiCalculatedCrc = Data[i] + uiCalculatedCrc;
         return uiCalculatedCrc;
     }
 
@@ -2474,30 +2473,29 @@ internal partial class Module1
     {
         byte Color;
         int i;
-        byte m;
-        byte n;
-        byte Value;
+        byte mask;
+        byte bitOffset;
         const byte Black = 0;
         const byte White = 1;
         // Each byte of line_buf holds 8 pixels, leftmost in the high bit. For example, x = 10
         // gives byte 1 and bit offset 2.
-        byte div = (byte)(x / 8);
-        m = 0x80;
+        byte byteIndex = (byte)(x / 8);
+        mask = 0x80;
         i = 0;
-        n = (byte)(x % 8);
+        bitOffset = (byte)(x % 8);
         // Shifts the 0x80 mask right once per bit offset. With offset 2 the mask ends as 0x20.
         // With offset 0 it stays 0x80.
-        if (n > 0)
+        if (bitOffset > 0)
         {
             do
             {
-                m = (byte)(m / 2);
+                mask = (byte)(mask / 2);
                 i = i + 1;
             }
-            while (i < n);
+            while (i < bitOffset);
         }
 
-        if ((byte)(line_buf[div] & m) == 0)
+        if ((line_buf[byteIndex] & mask) == 0)
             Color = Black;
         else
             Color = White;
@@ -2508,28 +2506,26 @@ internal partial class Module1
             return Color;
 
         // Swaps 0 and 1 for a palette whose red component is zero.
-        Value = (byte)((byte)Color == 1 ? Black : White);
-
-        return Value;
+        return Color == 1 ? Black : White;
     }
 
     /// <summary>
     /// Packs the bitmap samples into bytes, eight per byte, first sample in the high bit. Each
     /// column is walked top to bottom before the next column starts, so bitmap is indexed [column,
-    /// row]. tab_agap must hold width*height/8 bytes.
+    /// row]. packed must hold width*height/8 bytes.
     /// </summary>
-    internal static void EvaluateLogoData(byte[,] bitmap, ref byte[] tab_agap, ref MR300_SWDL.LogoOperations.BITMAPINFOHEADER info_header)
+    internal static void EvaluateLogoData(byte[,] bitmap, ref byte[] packed, ref MR300_SWDL.LogoOperations.BITMAPINFOHEADER info_header)
     {
-        byte d;
-        uint j;
+        byte currentByte;
+        uint row;
         MR300_SWDL.LogoOperations.BITMAPINFOHEADER cache;
-        uint e;
-        int i;
+        uint column;
+        int bitCount;
         int iCount = 0;
-        i = 0;
-        d = 0;
-        int h = 0;
-        e = 0;
+        bitCount = 0;
+        currentByte = 0;
+        int outputIndex = 0;
+        column = 0;
         // The header is read through a copy. The loop bound is taken again from info_header after
         // each column.
         cache = info_header;
@@ -2537,61 +2533,61 @@ internal partial class Module1
         {
             do
             {
-                j = 0;
+                row = 0;
                 if (cache.biHeight > 0)
                 {
                     do
                     {
                         // Any nonzero sample counts as a set bit.
-                        if (bitmap[e, j] != 0) { d = (byte)(d + 1); }
+                        if (bitmap[column, row] != 0) { currentByte = (byte)(currentByte + 1); }
 
                         // On the eighth sample the byte is complete and is stored. For example,
                         // samples 1,0,0,0,0,0,0,1 give 129. If width*height is not a multiple of
                         // 8, the last partial byte is never written.
-                        if (i == 7)
+                        if (bitCount == 7)
                         {
-                            tab_agap[h] = d;
-                            h = h + 1;
-                            i = 0;
-                            d = 0;
+                            packed[outputIndex] = currentByte;
+                            outputIndex = outputIndex + 1;
+                            bitCount = 0;
+                            currentByte = 0;
                             iCount = iCount + 1;
                         }
                         else
                         {
                             // Doubling shifts the bits gathered so far up by one, making room for
                             // the next sample in the low bit.
-                            d = (byte)(d * 2);
-                            i = i + 1;
+                            currentByte = (byte)(currentByte * 2);
+                            bitCount = bitCount + 1;
                         }
 
                         if (iCount == 10) { iCount = 0; }
 
-                        j = j + 1;
+                        row = row + 1;
                     }
-                    while (j < info_header.biHeight);
+                    while (row < info_header.biHeight);
                 }
 
-                e = e + 1;
+                column = column + 1;
                 cache = info_header;
             }
-            while (e < cache.biWidth);
+            while (column < cache.biWidth);
         }
     }
 
     /// <summary>
     /// On success, image gets a lead byte of 165 followed by 456 bytes from the decoded buffer.
     /// Width and height come back boxed in the ref parameters. Returns false and leaves image and
-    /// both refs untouched when epc reports failure.
+    /// both refs untouched when DecodeBlackAndWhiteBmp reports failure.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool FileToBmp(byte[] image, ref System.ValueType uiWidth, ref System.ValueType dwEight, byte[] FileBuffer)
+    internal static bool FileToBmp(byte[] image, ref System.ValueType uiWidth, ref System.ValueType dwHeight, byte[] FileBuffer)
     {
         MR300_SWDL.LogoOperations.BITMAPINFOHEADER bmih;
         byte[] bitmap_image;
         // Holds 500 bytes, so the 456-byte copy below always fits the source.
         bitmap_image = new byte[500];
         bmih = new MR300_SWDL.LogoOperations.BITMAPINFOHEADER();
-        if (epc(FileBuffer, ref bitmap_image, ref bmih))
+        if (DecodeBlackAndWhiteBmp(FileBuffer, ref bitmap_image, ref bmih))
         {
             image[0] = 165;
             // image must be at least 457 bytes long, because the data starts at index 1 after the
@@ -2600,7 +2596,7 @@ internal partial class Module1
             // These assignments box the header values into the ValueType references; callers must
             // unbox to the header's field types.
             uiWidth = bmih.biWidth;
-            dwEight = bmih.biHeight;
+            dwHeight = bmih.biHeight;
             return true;
         }
         else

@@ -21,7 +21,7 @@ internal partial class Module1
 	/// must already hold at least 457 bytes. It returns false after showing a message for a read
 	/// error or an oversize file, and false without a message when FileToBmp fails.
 	/// </summary>
-	internal static bool ConvertBlackAndWhiteLogoA(string fileName, ref byte[] BlackAndWhiteLogoBuffer)
+	internal static bool ConvertBlackAndWhiteLogo(string fileName, ref byte[] BlackAndWhiteLogoBuffer)
 	{
 		// These are boxed by FileToBmp and discarded afterwards. Only the image bytes are returned.
 		ValueType height = null;
@@ -439,8 +439,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The warning uses MessageBeep type 128 (MB_ICONEXCLAMATION), matched to the exclamation icon.
-	/// Errors use 64 with the Hand icon. Both block until the user dismisses the dialog.
+	/// The warning uses MessageBeep type 48 (MB_ICONEXCLAMATION), matched to the exclamation icon.
+	/// Errors use 16 (MB_ICONHAND) with the Hand icon. Both block until the user dismisses the dialog.
 	/// </summary>
 	internal static void ShowWarningA(string WarningMessage)
 	{
@@ -1224,11 +1224,11 @@ internal partial class Module1
 
 	/// <summary>
 	/// Packs the bitmap column by column, walking every row of a column before moving on, MSB
-	/// first, 8 pixels per output byte. A 48x76 image gives 3648 bits, which is 456 bytes. tab_agap
+	/// first, 8 pixels per output byte. A 48x76 image gives 3648 bits, which is 456 bytes. packed
 	/// must hold width*height/8 bytes. Trailing pixels that do not fill a whole byte are never
 	/// written.
 	/// </summary>
-	internal static void PackMonochromeBitmapD(byte[,] bitmap, ref byte[] tab_agap, ref BITMAPINFOHEADER info_header)
+	internal static void PackMonochromeBitmapD(byte[,] bitmap, ref byte[] packed, ref BITMAPINFOHEADER info_header)
 	{
 		int bitCount = 0;
 		byte currentByte = 0;
@@ -1255,7 +1255,7 @@ internal partial class Module1
 						// further shift. Shifting here would drop the first pixel of the group.
 						if (bitCount == 7)
 						{
-							tab_agap[outputIndex] = currentByte;
+							packed[outputIndex] = currentByte;
 							outputIndex++;
 							bitCount = 0;
 							currentByte = 0;
@@ -1283,14 +1283,14 @@ internal partial class Module1
 	/// 165 and bytes 1 to 456 are packed pixel data. The width and height come back boxed in the
 	/// ref ValueType arguments.
 	/// </summary>
-	internal static bool ConvertMonochromeImageD(byte[] image, ref ValueType uiWidth, ref ValueType dwEight, byte[] FileBuffer)
+	internal static bool ConvertMonochromeImageD(byte[] image, ref ValueType uiWidth, ref ValueType dwHeight, byte[] FileBuffer)
 	{
-		// This scratch buffer is larger than the 456 bytes copied out, so epc may write up to 500
-		// bytes without overflowing it.
+		// This scratch buffer is larger than the 456 bytes copied out, so DecodeBlackAndWhiteBmp may
+		// write up to 500 bytes without overflowing it.
 		byte[] packedData = new byte[500];
 		BITMAPINFOHEADER infoHeader = new BITMAPINFOHEADER();
 		// On failure image is left untouched, and the caller's buffer is not written either.
-		if (!epc(FileBuffer, ref packedData, ref infoHeader))
+		if (!DecodeBlackAndWhiteBmp(FileBuffer, ref packedData, ref infoHeader))
 		{
 			return false;
 		}
@@ -1299,7 +1299,7 @@ internal partial class Module1
 		// bytes are dropped.
 		Array.Copy(packedData, 0, image, 1, 456);
 		uiWidth = infoHeader.biWidth;
-		dwEight = infoHeader.biHeight;
+		dwHeight = infoHeader.biHeight;
 		return true;
 	}
 
@@ -1310,7 +1310,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// This is the same flow as ConvertBlackAndWhiteLogoA, but read errors are reported through
+	/// This is the same flow as ConvertBlackAndWhiteLogo, but read errors are reported through
 	/// ShowErrorC and conversion goes through ConvertMonochromeImageD.
 	/// </summary>
 	internal static bool ConvertBlackAndWhiteLogoD(string fileName, ref byte[] BlackAndWhiteLogoBuffer)
@@ -1358,7 +1358,7 @@ internal partial class Module1
 			ShowErrorC("ConvertBlackAndWhiteLogo : The caller does not have the required permission.");
 			return false;
 		}
-		// The size limit matches the A variant at 491520 bytes.
+		// The size limit matches ConvertBlackAndWhiteLogo at 491520 bytes.
 		if (fileBuffer.Length > 491520)
 		{
 			string text = "ConvertBlackAndWhiteLogo : File too big.";

@@ -13,7 +13,7 @@ internal partial class Module1
     /// at the top, and EvaluateLogoData packs them into the first 456 bytes of packed. info_header
     /// gets the file's info header.
     /// </summary>
-    internal static unsafe bool epc(byte[] file, ref byte[] packed, ref BITMAPINFOHEADER info_header)
+    internal static unsafe bool DecodeBlackAndWhiteBmp(byte[] file, ref byte[] packed, ref BITMAPINFOHEADER info_header)
     {
         BITMAPFILEHEADER file_header = new BITMAPFILEHEADER();
         tagRGBQUAD palette0;
@@ -75,7 +75,7 @@ internal partial class Module1
     /// </summary>
     internal static bool ProcessBMPFile(string fileName, ref byte[] BlackAndWhiteLogoBuffer)
     {
-        return ConvertBlackAndWhiteLogoA(fileName, ref BlackAndWhiteLogoBuffer);
+        return ConvertBlackAndWhiteLogo(fileName, ref BlackAndWhiteLogoBuffer);
     }
 
     /// <summary>
@@ -84,7 +84,7 @@ internal partial class Module1
     /// </summary>
     internal static bool LoadContentInBinaryFile(string fileName, ref byte[] BlackAndWhiteLogoBuffer)
     {
-        return ConvertBlackAndWhiteLogoA(fileName, ref BlackAndWhiteLogoBuffer);
+        return ConvertBlackAndWhiteLogo(fileName, ref BlackAndWhiteLogoBuffer);
     }
 
     /// <summary>

@@ -3233,7 +3233,7 @@ internal partial class Module1
     public unsafe static extern void _invoke_watson(char* p0, char* p1, char* p2, uint p3, uint p4);
 
     /// <summary>
-    /// Fields assigned by the one-line setters of Module1.2, Module1.3 and Module1.4, each typed by
+    /// Fields assigned by the one-line setters in the other Module1 files, each typed by
     /// the literal it is given there.
     /// </summary>
     internal static int fa;
