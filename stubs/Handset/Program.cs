@@ -1,7 +1,7 @@
 /* Stand-in for the download tool (CP2102 USB-serial adapter, USB\Vid_10c4&Pid_8215&Mi_00) with a 300/400 DECT
    handset on it: a pseudo-terminal linked as /dev/ttyUSB<n> and registered as Windows registers the tool's
-   port, answering the handset boot loader's serial protocol (GAPS.md section 4) from an EEPROM image (1 KB)
-   and a code flash image (0x80000-0xFFFFF) kept in files. The tool's control lines are stubs/native/serialpins.c. */
+   port, answering the handset boot loader's serial protocol (the one SerialLinkManager speaks) from an EEPROM
+   image (1 KB) and a code flash image (0x80000-0xFFFFF) kept in files. The tool's control lines are stubs/native/serialpins.c. */
 using System;
 using System.Collections.Generic;
 using System.IO;

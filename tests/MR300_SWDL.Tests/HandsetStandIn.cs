@@ -91,7 +91,7 @@ namespace MR300_SWDL.Tests
         }
     }
 
-    /// <summary>Firmware files laid out as the code flash from 0x88000 (GAPS.md section 3).</summary>
+    /// <summary>Firmware files laid out as the code flash from 0x88000, as README describes them.</summary>
     public static class FirmwareFile
     {
         /// <summary>version: eight hex digits (application version, subversion, platform version,
