@@ -560,7 +560,7 @@ namespace MR300_SWDL
 
             String strFileInput;
             
-            int x = 0;
+            int iMatchedLines = 0;
             
             //* RESET 
             ParametersToModify.sMR300_Binary_File.Filename = "To be configured...";
@@ -601,27 +601,27 @@ namespace MR300_SWDL
                                         strFileInput = strFileInput.Replace("=","");
                                         strFileInput = strFileInput.Trim();
                                         ParametersToModify.sMR300_Binary_Path = strFileInput;
-                                        // x counts matching lines, including repeats of the same
+                                        // iMatchedLines counts matching lines, including repeats of the same
                                         // key. It is not a count of distinct keys.
-                                        x = x + 1;
+                                        iMatchedLines = iMatchedLines + 1;
                                     } else if (strFileInput.Contains("MR3_L")) {
                                         strFileInput = strFileInput.Replace("MR3_L","");
                                         strFileInput = strFileInput.Replace("=","");
                                         strFileInput = strFileInput.Trim();
                                         ParametersToModify.sMR300_LOGO_Path_And_File = strFileInput;
-                                        x = x + 1;
+                                        iMatchedLines = iMatchedLines + 1;
                                     } else if (strFileInput.Contains("MR4_BP")) {
                                         strFileInput = strFileInput.Replace("MR4_BP","");
                                         strFileInput = strFileInput.Replace("=","");
                                         strFileInput = strFileInput.Trim();
                                         ParametersToModify.sMR400_Binary_Path = strFileInput;
-                                        x = x + 1;
+                                        iMatchedLines = iMatchedLines + 1;
                                     } else if (strFileInput.Contains("MR4_L")) {
                                         strFileInput = strFileInput.Replace("MR4_L","");
                                         strFileInput = strFileInput.Replace("=","");
                                         strFileInput = strFileInput.Trim();
                                         ParametersToModify.sMR400_LOGO_Path_And_File = strFileInput;
-                                        x = x + 1;
+                                        iMatchedLines = iMatchedLines + 1;
                                     }
                                     
                             }
@@ -631,8 +631,8 @@ namespace MR300_SWDL
                         
                         // Zero matches (an empty or header-only file) stays silent and leaves the
                         // defaults. Any count other than 4 is reported as corrupted; for example,
-                        // a file with only MR3_BP and MR3_L gives x = 2.
-                        if ((x > 0) && (x != 4)){
+                        // a file with only MR3_BP and MR3_L gives iMatchedLines = 2.
+                        if ((iMatchedLines > 0) && (iMatchedLines != 4)){
                             Log_Error("Setup.CONFIG" + " corrupted (possibly by user).","MR300_400_Logger::LoadConfigParamsFromFile");
                             Log_Debug("(CODE W012) Setup configuration file '" + "Setup.CONFIG" + "' corrupted - please reconfigure setup information.");
                         }
@@ -717,15 +717,15 @@ namespace MR300_SWDL
             fs = File.Open("History.LOG", FileMode.Open);
             // The length is cast to int. That is exact for any file under 2 GB, which covers
             // everything up to and well past the threshold checked below.
-            int lSize = (int)fs.Length;
+            int iFileSize = (int)fs.Length;
             fs.Close();
 
             // A History.LOG of 1262144 bytes or more is thrown away and started again with a fresh
             // header. Because both history methods call this before appending, the entry that
             // triggered the reset becomes the first entry of the new file.
-            if (lSize >= 1262144) {
+            if (iFileSize >= 1262144) {
                 
-                String iBuf = "(CODE W011) The History Log File has exceeded its maximum allowed file size. It will now be recreated.";
+                String strMessage = "(CODE W011) The History Log File has exceeded its maximum allowed file size. It will now be recreated.";
 
                 //'Beep Tone
                 Console.Beep();
@@ -733,7 +733,7 @@ namespace MR300_SWDL
                 Module1.MessageBeep(128);
                 // The message box is modal, so the delete and recreate below wait until the user
                 // presses OK. Nothing has been lost from the file at that point.
-                System.Windows.Forms.MessageBox.Show(iBuf, "* WARNING *",
+                System.Windows.Forms.MessageBox.Show(strMessage, "* WARNING *",
                         System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 
                 //* YES WE DELETE THE CONTENTS

@@ -417,7 +417,7 @@ namespace MR300_SWDL.LogoOperations
             try
             {
                 int iXcoord, iYcoord;
-                uint stOldPixel;
+                uint uiOldPixel;
 
                 bitmap12.InitBitmap();
 
@@ -425,10 +425,8 @@ namespace MR300_SWDL.LogoOperations
                 {
                     for (iYcoord = 0; iYcoord < bitmap24.iBitmapYSize; iYcoord++)
                     {
-                        stOldPixel = bitmap24.bitmap[iXcoord, iYcoord];
-                        uint uiNewPixel;
-                        uiNewPixel = ReducePixelColourDepth24To12Simple(stOldPixel);
-                        bitmap12.bitmap[iXcoord, iYcoord] = uiNewPixel;
+                        uiOldPixel = bitmap24.bitmap[iXcoord, iYcoord];
+                        bitmap12.bitmap[iXcoord, iYcoord] = ReducePixelColourDepth24To12Simple(uiOldPixel);
                     }
                 }
 
@@ -492,7 +490,6 @@ namespace MR300_SWDL.LogoOperations
             int iXcoord, iYcoord, new_index;
             byte new_byte1, new_byte2, new_byte3;
             uint old_pixel0, old_pixel1;
-            Exception except = null;
 
             new_index = 0;
 
@@ -526,7 +523,7 @@ namespace MR300_SWDL.LogoOperations
                         new_byte3 = (byte)((old_pixel0 << 4) & 0xf0);
                         // Combines the first pixel's low nibble with the second pixel's top
                         // nibble.
-                        new_byte2 = (byte)((byte)(old_pixel1 >> 8) + (byte)(new_byte3));
+                        new_byte2 = (byte)((byte)(old_pixel1 >> 8) + new_byte3);
 
                         new_byte3 =         (byte) (old_pixel1 & 0xff);
 
@@ -551,8 +548,7 @@ namespace MR300_SWDL.LogoOperations
             } // try
             catch( Exception ex )
             {
-                except = ex;
-                GlobalObjects.GlobalLogger.Log_Error(except.Message, "CIcon::ConvertBitmap12ToByteArray");
+                GlobalObjects.GlobalLogger.Log_Error(ex.Message, "CIcon::ConvertBitmap12ToByteArray");
                 return false;
             }
         }
