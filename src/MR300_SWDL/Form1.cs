@@ -563,8 +563,6 @@ namespace MR300_SWDL
 			// disconnect event is identified after the link manager is already started, and a comms 
 			// failure occurred (i.e: after handset contact is lost).
 
-			Exception ex = null;
-
 			try
 			{
 				// Reset Link Manager,(stops/starts port as well)
@@ -580,9 +578,8 @@ namespace MR300_SWDL
 				// Raise error
 				Module1.ErrorMessage("(CODE W001) " + sResetLinkManagerMessage);
 			}
-			catch (Exception e)
+			catch (Exception ex)
 			{
-				ex = e;
 				GlobalObjects.GlobalLogger.Log_Error(ex.Message, "Form1::DEL_OnResetLinkManager");
 			}
 
@@ -1352,8 +1349,8 @@ namespace MR300_SWDL
 
                     if (bLocalCompatibilityPass)
                     {
-                        eFirmwareComparison bLocalSelectedHigher = Module1.Compare_Firmware_Documentation(ref fw_on_handset, ref fw_selected);
-                        switch (bLocalSelectedHigher)
+                        eFirmwareComparison eLocalFirmwareComparison = Module1.Compare_Firmware_Documentation(ref fw_on_handset, ref fw_selected);
+                        switch (eLocalFirmwareComparison)
                         {
                             case eFirmwareComparison.HS_SEL_FW_LOWER_THAN_HS_FW:
                             {
@@ -1514,8 +1511,8 @@ namespace MR300_SWDL
 
                     if (bLocalCompatibilityPass)
                     {
-                        eFirmwareComparison bLocalSelectedHigher = Module1.Compare_Firmware_Documentation(ref fw_on_handset, ref fw_selected);
-                        switch (bLocalSelectedHigher)
+                        eFirmwareComparison eLocalFirmwareComparison = Module1.Compare_Firmware_Documentation(ref fw_on_handset, ref fw_selected);
+                        switch (eLocalFirmwareComparison)
                         {
                             case eFirmwareComparison.HS_SEL_FW_LOWER_THAN_HS_FW:
                             {
@@ -1953,17 +1950,14 @@ namespace MR300_SWDL
 		{
 			int iCounter;
 
-			RegistryKey USBStorageKey = null;
+			RegistryKey CP2102DeviceKey = null;
             int iUSBSUBKeyCount;
             string[] USBSUBKey = null;
 
             string[] sArrayPortsConnected = null;
-            RegistryKey Values = null;
+            RegistryKey DeviceParametersKey = null;
             string sPort;
             bool bActualPort;
-
-			Exception ex = null;
-			InvalidOperationException ex2 = null;
 
 			// Elapsed runs on a thread-pool thread every 250 ms. One successful probe sleeps at
 			// least 300 ms (three 100 ms settles), so ticks overlap. Only the caller that swaps
@@ -1991,12 +1985,12 @@ namespace MR300_SWDL
 					// fallback. Device enum keys stay in the registry after a cable is unplugged,
 					// so finding a key does not mean the device is present. The port-name
 					// cross-check below decides that.
-					USBStorageKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\USB\\Vid_10c4&Pid_8215&Mi_00");
-					if (USBStorageKey == null)
+					CP2102DeviceKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\USB\\Vid_10c4&Pid_8215&Mi_00");
+					if (CP2102DeviceKey == null)
 					{
 						// We didn't find the correct registered CP2102 device...
-						USBStorageKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\USB\\Vid_10c4&Pid_ea60&Mi_00");
-						if(USBStorageKey == null)
+						CP2102DeviceKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\USB\\Vid_10c4&Pid_ea60&Mi_00");
+						if(CP2102DeviceKey == null)
 						{
 							// Or we didn't find an unregistered one either: do nothing in this iteration.
 							return;
@@ -2019,8 +2013,8 @@ namespace MR300_SWDL
 
 
 
-					iUSBSUBKeyCount = USBStorageKey.SubKeyCount;
-					USBSUBKey = USBStorageKey.GetSubKeyNames();
+					iUSBSUBKeyCount = CP2102DeviceKey.SubKeyCount;
+					USBSUBKey = CP2102DeviceKey.GetSubKeyNames();
 
 					sArrayPortsConnected	= SerialPort.GetPortNames();
 
@@ -2028,14 +2022,14 @@ namespace MR300_SWDL
 					for(int j=0; j<iUSBSUBKeyCount; j++)
 					{
 						// Check the device key again for all subkeys
-						Values = USBStorageKey.OpenSubKey(USBSUBKey[j] + "\\Device Parameters");
+						DeviceParametersKey = CP2102DeviceKey.OpenSubKey(USBSUBKey[j] + "\\Device Parameters");
 						// An instance left partly installed has no Device Parameters key: it names no port.
-						if (Values == null)
+						if (DeviceParametersKey == null)
 							continue;
 						// PortName under each instance's Device Parameters is the COM name Windows
 						// gave that instance, for example "COM5".
-						sPort = (string)Values.GetValue("PortName");
-						Values.Close();
+						sPort = (string)DeviceParametersKey.GetValue("PortName");
+						DeviceParametersKey.Close();
 
 						// Cross-check whether this is a port known to Microsoft.
 						bActualPort = false;
@@ -2168,31 +2162,29 @@ namespace MR300_SWDL
 				} // end try
 
 				// Various error handlers.
-				catch (InvalidOperationException ex3)
+				catch (InvalidOperationException ex)
 				{
 					// This clause must stay ahead of the general one, because C# rejects a more
 					// specific catch placed after one that already handles its base type. Any
 					// exception ends the tick, and the next tick starts again from the first
 					// subkey.
-					ex2 = ex3;
-					GlobalObjects.GlobalLogger.Log_Error(ex2.Message,"Form1::PortSelectionTimer_Tick");
+					GlobalObjects.GlobalLogger.Log_Error(ex.Message,"Form1::PortSelectionTimer_Tick");
 
 					// Exception.Data can hold extra key/value details. Each entry is logged as
 					// "key:value" under the same source tag.
-					IDictionaryEnumerator Enum = ex2.Data.GetEnumerator();
+					IDictionaryEnumerator DataEnumerator = ex.Data.GetEnumerator();
 					try
 					{
-						while (Enum.MoveNext())
+						while (DataEnumerator.MoveNext())
 						{
-							DictionaryEntry DicEntry = (DictionaryEntry)Enum.Current;
-							string sKey = DicEntry.Key + ":";
-							GlobalObjects.GlobalLogger.Log_Error(sKey + DicEntry.Value,"Form1::PortSelectionTimer_Tick");
+							DictionaryEntry DicEntry = (DictionaryEntry)DataEnumerator.Current;
+							GlobalObjects.GlobalLogger.Log_Error(DicEntry.Key + ":" + DicEntry.Value,"Form1::PortSelectionTimer_Tick");
 						}
 					}
 					finally
 					{
 						// The cast disposes the enumerator only if it implements IDisposable.
-						IDisposable TmpEnum = Enum as IDisposable;
+						IDisposable TmpEnum = DataEnumerator as IDisposable;
 						if(TmpEnum != null)
 							TmpEnum.Dispose();
 
@@ -2200,24 +2192,22 @@ namespace MR300_SWDL
 
 				} // end catch
 
-				catch (Exception ex3)
+				catch (Exception ex)
 				{
-					ex = ex3;
 					GlobalObjects.GlobalLogger.Log_Error(ex.Message,"Form1::PortSelectionTimer_Tick");
-					IDictionaryEnumerator Enum = ex.Data.GetEnumerator();
+					IDictionaryEnumerator DataEnumerator = ex.Data.GetEnumerator();
 
 					try
 					{
-						while (Enum.MoveNext())
+						while (DataEnumerator.MoveNext())
 						{
-							DictionaryEntry DicEntry = (DictionaryEntry)Enum.Current;
-							string sKey = DicEntry.Key + ":";
-							GlobalObjects.GlobalLogger.Log_Error(sKey + DicEntry.Value,"Form1::PortSelectionTimer_Tick");
+							DictionaryEntry DicEntry = (DictionaryEntry)DataEnumerator.Current;
+							GlobalObjects.GlobalLogger.Log_Error(DicEntry.Key + ":" + DicEntry.Value,"Form1::PortSelectionTimer_Tick");
 						}
 					}
 					finally
 					{
-						IDisposable TmpEnum = Enum as IDisposable;
+						IDisposable TmpEnum = DataEnumerator as IDisposable;
 						if(TmpEnum != null)
 							TmpEnum.Dispose();
 
@@ -2228,8 +2218,8 @@ namespace MR300_SWDL
 
 				finally
 				{
-					if (USBStorageKey != null)
-						USBStorageKey.Close();
+					if (CP2102DeviceKey != null)
+						CP2102DeviceKey.Close();
 					// Always, always, always!
 					syncPoint = 0;
 				} // end finally
@@ -2251,7 +2241,7 @@ namespace MR300_SWDL
         private void RegisterHidNotification()
         {
             CP2102_USB_Hardware_Detection.Win32.DEV_BROADCAST_DEVICEINTERFACE mydevinf = new CP2102_USB_Hardware_Detection.Win32.DEV_BROADCAST_DEVICEINTERFACE();
-            IntPtr handle;
+            IntPtr filterBuffer;
             int size = Marshal.SizeOf(mydevinf);
 
             // dbcc_size must equal the marshalled size of the structure passed to
@@ -2262,20 +2252,20 @@ namespace MR300_SWDL
             mydevinf.dbcc_classguid = CP2102_USB_Hardware_Detection.Win32.GUID_DEVINTERFACE_USB_DEVICE;
             mydevinf.dbcc_name = 0;
 
-            handle = Marshal.AllocHGlobal(size);
-            Marshal.StructureToPtr(mydevinf, handle, true);
+            filterBuffer = Marshal.AllocHGlobal(size);
+            Marshal.StructureToPtr(mydevinf, filterBuffer, true);
 
-            IntPtr iCheck;
+            IntPtr notificationHandle;
 
             // 0: DEVICE_NOTIFY_WINDOW_HANDLE
-            iCheck = Module1.RegisterDeviceNotification(this.Handle, handle, 0);
+            notificationHandle = Module1.RegisterDeviceNotification(this.Handle, filterBuffer, 0);
             // The filter is read during the call only.
-            Marshal.FreeHGlobal(handle);
+            Marshal.FreeHGlobal(filterBuffer);
 
             // A zero return means no interface notifications reach OnDeviceChange, so cable
             // removal is not seen there. This is only logged; the port selection timer still finds
             // the cable by polling.
-            if (iCheck == System.IntPtr.Zero)
+            if (notificationHandle == System.IntPtr.Zero)
 
             {
                 int lastError = Module1.GetLastError();
@@ -2289,9 +2279,9 @@ namespace MR300_SWDL
         {
  
  
-            Int32 wa = (int)msg.WParam;
+            Int32 iDeviceEvent = (int)msg.WParam;
  
-            if ( (wa == CP2102_USB_Hardware_Detection.Win32.DBT_DEVICEARRIVAL) || (wa == CP2102_USB_Hardware_Detection.Win32.DBT_DEVICEREMOVECOMPLETE) )
+            if ( (iDeviceEvent == CP2102_USB_Hardware_Detection.Win32.DBT_DEVICEARRIVAL) || (iDeviceEvent == CP2102_USB_Hardware_Detection.Win32.DBT_DEVICEREMOVECOMPLETE) )
             {
                 CP2102_USB_Hardware_Detection.Win32.DEV_BROADCAST_HDR hdr = (CP2102_USB_Hardware_Detection.Win32.DEV_BROADCAST_HDR)Marshal.PtrToStructure(msg.LParam, typeof(CP2102_USB_Hardware_Detection.Win32.DEV_BROADCAST_HDR));
  
@@ -2310,16 +2300,16 @@ namespace MR300_SWDL
 
                 // Matching uses string.Contains, which is ordinal and case-sensitive. These paths
                 // must match the reported device path exactly, letter case included.
-                string sHIDBuildPath = @"USB#Vid_10c4&Pid_8215&Mi_00#0001_00#{" + "993f7832-6e2d-4a0f-b272-e2c78e74f93e" + "}";
-                string sHIDBuildPathUnregistered = @"USB#Vid_10c4&Pid_ea60&Mi_00#0001_00#{" + "993f7832-6e2d-4a0f-b272-e2c78e74f93e" + "}";
+                string sToolDevicePath = @"USB#Vid_10c4&Pid_8215&Mi_00#0001_00#{" + "993f7832-6e2d-4a0f-b272-e2c78e74f93e" + "}";
+                string sUnregisteredDevicePath = @"USB#Vid_10c4&Pid_ea60&Mi_00#0001_00#{" + "993f7832-6e2d-4a0f-b272-e2c78e74f93e" + "}";
 
 
                 // Arrival of either cable is left to the port selection timer. Only other devices
                 // produce a message here.
-                if (wa == CP2102_USB_Hardware_Detection.Win32.DBT_DEVICEARRIVAL) 
+                if (iDeviceEvent == CP2102_USB_Hardware_Detection.Win32.DBT_DEVICEARRIVAL) 
                 {
                     // Known devices are picked up by the port selection timer; only report anything else.
-					if ((sLocalKeyname.Contains(sHIDBuildPath) == false) && (sLocalKeyname.Contains(sHIDBuildPathUnregistered) == false))
+					if ((sLocalKeyname.Contains(sToolDevicePath) == false) && (sLocalKeyname.Contains(sUnregisteredDevicePath) == false))
                     {
                         Module1.ErrorMessage("(CODE W006) " + sLocalKeyname  + " : Unregistered CP2102 device connected - please use production equipment with Product ID 0x8215.");
                         GlobalObjects.GlobalLogger.Log_Error(sLocalKeyname.ToString() + " connected.","Form1::OnDeviceChange");
@@ -2331,11 +2321,11 @@ namespace MR300_SWDL
 					// Removing either cable resets the link manager. OnResetLinkManager queues the
 					// reset with BeginInvoke even though this is already the GUI thread, so the
 					// reset runs after this message has been handled.
-					if (sLocalKeyname.Contains(sHIDBuildPath) == true)
+					if (sLocalKeyname.Contains(sToolDevicePath) == true)
 					{
                         OnResetLinkManager(this,"Software Download Tool disconnected.");
 					}
-					else if(sLocalKeyname.Contains(sHIDBuildPathUnregistered) == true)
+					else if(sLocalKeyname.Contains(sUnregisteredDevicePath) == true)
                     {
 						OnResetLinkManager(this,"Unregistered CP2102 device disconnected - please use production equipment with Product ID 0x8215.");
                     }
@@ -2347,7 +2337,7 @@ namespace MR300_SWDL
 
                 }// else
 
-            }// if( (wa == 0x8000) ||
+            }// if( (iDeviceEvent == 0x8000) ||
  
         } // End OnDeviceChange
 
