@@ -396,8 +396,7 @@ namespace MR300_SWDL
                     default:
                         if (bMR300FirmwareFileNeedsLoading)
                         {
-                            byte byteTemp = CurrentHandsetParameters.HandsetType;
-                            Module1.WarningMessage("(CODE W017) Incorrect handset attached -> the type as read from the handset ( 0x" + byteTemp.ToString("X") +
+                            Module1.WarningMessage("(CODE W017) Incorrect handset attached -> the type as read from the handset ( 0x" + CurrentHandsetParameters.HandsetType.ToString("X") +
                                 " ) is unknown therefore no suitable firmware file can be chosen -> 300 DECT firmware file used by default.");
                             baFirmwareFileBuffer = File.ReadAllBytes(sMR300FirmwareFileToDownload.Filename);
                             GlobalObjects.GlobalLogger.Log_Error("Unable to select a firmware file as the handset type as read from the handset is unknown.", "SerialLinkManager::UploadDataToHandsetFlash");
@@ -408,7 +407,7 @@ namespace MR300_SWDL
 
 		        // The firmware image is written whole from 0x88000. Its byte sum is what the
 		        // VERIFY step compares with the checksum the handset calculates.
-		        UploadDataToHandsetFlash( ref baFirmwareFileBuffer, (int)baFirmwareFileBuffer.Length, 0x88000);
+		        UploadDataToHandsetFlash( ref baFirmwareFileBuffer, baFirmwareFileBuffer.Length, 0x88000);
 		        break;
 
 	        case eDownloadFirmwareState.eDATA_LINK_MANAGER_DL_FW_VERIFY:
@@ -513,7 +512,7 @@ namespace MR300_SWDL
             // This is the last logo step. It writes only two bytes, 0xA5 0xA5, at the start of the
             // data save sector, after the checksum verification has passed.
             case eDownloadLogoState.eDATA_LINK_MANAGER_VERIFY_DL_CCIT_CHECKSUM:
-                baDataSectorBuffer[0] = (byte)0xA5; baDataSectorBuffer[1] = 0xA5;
+                baDataSectorBuffer[0] = 0xA5; baDataSectorBuffer[1] = 0xA5;
                 UploadDataToHandsetFlash(ref baDataSectorBuffer, 0x02, 0x84000);
                 break;
 
@@ -608,7 +607,7 @@ namespace MR300_SWDL
                     break;
 
                 case eDownloadLogoState.eDATA_LINK_MANAGER_VERIFY_DL_CCIT_CHECKSUM:
-                    baDataSectorBuffer[0] = (byte)0xA5; baDataSectorBuffer[1] = 0xA5;
+                    baDataSectorBuffer[0] = 0xA5; baDataSectorBuffer[1] = 0xA5;
                     UploadDataToHandsetFlash(ref baDataSectorBuffer, 0x02, 0x84000);
                     break;
 
@@ -678,7 +677,7 @@ namespace MR300_SWDL
 
         private void Buffer_AddToIncompleteMessage(ref byte[] Data, int iIndex, int iCount)
         {
-            UInt16 uiMessagCurrenyByteCountRemaining;
+            UInt16 uiMessageCurrentByteCountRemaining;
 
             if (bMessageLengthUnknown)
             {
@@ -688,14 +687,14 @@ namespace MR300_SWDL
                 bMessageLengthUnknown = false;
             }
 
-            uiMessagCurrenyByteCountRemaining = uiMessageInBuf_ByteCountRemaining;
+            uiMessageCurrentByteCountRemaining = uiMessageInBuf_ByteCountRemaining;
 
             // The block can end before the message does, finish it exactly, or carry the start of
             // the next message. Each of the three handlers below keeps uiMessageInBuf_BytesBuiltUp
             // and uiMessageInBuf_ByteCountRemaining consistent for the next block.
-            if (iCount < uiMessagCurrenyByteCountRemaining) Buffer_AddToIncompleteMessage_RX_less_than_expected(ref Data, iIndex, iCount);
-            else if(iCount == uiMessagCurrenyByteCountRemaining) Buffer_AddToIncompleteMessage_RX_all_expected(ref Data, iIndex, iCount);
-            else if(iCount > uiMessagCurrenyByteCountRemaining) Buffer_AddToIncompleteMessage_RX_more_than_expected(ref Data, iIndex, iCount);
+            if (iCount < uiMessageCurrentByteCountRemaining) Buffer_AddToIncompleteMessage_RX_less_than_expected(ref Data, iIndex, iCount);
+            else if(iCount == uiMessageCurrentByteCountRemaining) Buffer_AddToIncompleteMessage_RX_all_expected(ref Data, iIndex, iCount);
+            else if(iCount > uiMessageCurrentByteCountRemaining) Buffer_AddToIncompleteMessage_RX_more_than_expected(ref Data, iIndex, iCount);
         }
 
         private void Buffer_AddToIncompleteMessage_RX_less_than_expected(ref byte[] Data, int iIndex, int iCount)
@@ -789,7 +788,7 @@ namespace MR300_SWDL
             
             if (OneByteMessage_BytesRecievedRemaining != 0)
             {
-                for (i = 0; i < (int)uiMessageInBuf_BytesBuiltUp; ++i)
+                for (i = 0; i < uiMessageInBuf_BytesBuiltUp; ++i)
                 {
                     baMSGBuffer[i] = Data[i + iIndex + 1];
                 }
@@ -882,7 +881,7 @@ namespace MR300_SWDL
                 }
                 else
                 {
-                    iLengthOfMessage = (int)(Data[iIndex+1]) + 4;
+                    iLengthOfMessage = Data[iIndex+1] + 4;
                 }
                 break;
 
@@ -922,7 +921,7 @@ namespace MR300_SWDL
                         GlobalObjects.GlobalLogger.Log_Error(Error.Message, "SerialLinkManager::Buffer_NewMessage_Framed_Message_RX");
                     }
                     bMessageInBuf_Incomplete = false;
-                    uiMessageInBuf_ByteCountRemaining = (UInt16)0;
+                    uiMessageInBuf_ByteCountRemaining = 0;
                     uiMessageInBuf_BytesBuiltUp = (UInt16)(iCount);
                 }
                 else if (iCount > iMessageByteCount)
@@ -1242,16 +1241,16 @@ namespace MR300_SWDL
 
                         // The length byte 5 means six payload bytes follow, written as two 3 byte
                         // address groups, and the XOR checksum is the ninth byte.
-                        baTEMPBuffer[0] = (byte)0x04;
-                        baTEMPBuffer[1] = (byte)0x05;
-                        baTEMPBuffer[2] = (byte)0x0D;
-                        baTEMPBuffer[3] = (byte)0x00;
-                        baTEMPBuffer[4] = (byte)0x00;
-                        baTEMPBuffer[5] = (byte)0x0E;
-                        baTEMPBuffer[6] = (byte)0x00;
-                        baTEMPBuffer[7] = (byte)0x00;
+                        baTEMPBuffer[0] = 0x04;
+                        baTEMPBuffer[1] = 0x05;
+                        baTEMPBuffer[2] = 0x0D;
+                        baTEMPBuffer[3] = 0x00;
+                        baTEMPBuffer[4] = 0x00;
+                        baTEMPBuffer[5] = 0x0E;
+                        baTEMPBuffer[6] = 0x00;
+                        baTEMPBuffer[7] = 0x00;
                         baTEMPBuffer[8] = CalculateFrameChecksum(baTEMPBuffer, 8);
-                        LoadTransmitData(baTEMPBuffer, (int)0x09);
+                        LoadTransmitData(baTEMPBuffer, 0x09);
                     }
                     else
                     {
@@ -1290,7 +1289,7 @@ namespace MR300_SWDL
                         else
                             byteNumOfBytesToTransmit = 30;
 
-                        iNumOfBytesToTransmit = (int)byteNumOfBytesToTransmit;
+                        iNumOfBytesToTransmit = byteNumOfBytesToTransmit;
                         iTotalBytesToTransfer = iNumOfBytesToTransmit;
                         iBytesToTransferRemaining = iNumOfBytesToTransmit;
                         iBytesToTransferPending = iNumOfBytesToTransmit;
@@ -1299,7 +1298,7 @@ namespace MR300_SWDL
                         for (i = 0; i < 512; ++i)
                             baTEMPBuffer[i] = 0;
 
-                        baTEMPBuffer[0] = (byte)0x04;
+                        baTEMPBuffer[0] = 0x04;
                         // The length byte holds the payload size minus one, so 33 payload bytes
                         // give 32. The frame is 0x04, the length byte, the payload and then the
                         // checksum, making payload + 3 bytes in all.
@@ -1359,15 +1358,15 @@ namespace MR300_SWDL
                         iBytesToTransferRemaining = 4;
                         iBytesToTransferPending = 4;
 
-                        baTEMPBuffer[0] = (byte)0x04;
+                        baTEMPBuffer[0] = 0x04;
                         // The length byte 2 means three address bytes follow. The frame checksum
                         // is the XOR of the first five bytes.
-                        baTEMPBuffer[1] = (byte)0x02;
-                        baTEMPBuffer[2] = (byte)0x08; // To erase the data sector
-                        baTEMPBuffer[3] = (byte)0x40;
-                        baTEMPBuffer[4] = (byte)0x00;
+                        baTEMPBuffer[1] = 0x02;
+                        baTEMPBuffer[2] = 0x08; // To erase the data sector
+                        baTEMPBuffer[3] = 0x40;
+                        baTEMPBuffer[4] = 0x00;
                         baTEMPBuffer[5] = CalculateFrameChecksum(baTEMPBuffer, 0x05);
-                        LoadTransmitData(baTEMPBuffer, (int)6);
+                        LoadTransmitData(baTEMPBuffer, 6);
                     }
                     else
                     {
@@ -1398,13 +1397,13 @@ namespace MR300_SWDL
                         iBytesToTransferRemaining = 4;
                         iBytesToTransferPending = 4;
 
-                        baTEMPBuffer[0] = (byte)0x04;
-                        baTEMPBuffer[1] = (byte)0x02;
-                        baTEMPBuffer[2] = (byte)0x08;// To erase the data save sector
-                        baTEMPBuffer[3] = (byte)0x60;
-                        baTEMPBuffer[4] = (byte)0x00;
+                        baTEMPBuffer[0] = 0x04;
+                        baTEMPBuffer[1] = 0x02;
+                        baTEMPBuffer[2] = 0x08;// To erase the data save sector
+                        baTEMPBuffer[3] = 0x60;
+                        baTEMPBuffer[4] = 0x00;
                         baTEMPBuffer[5] = CalculateFrameChecksum(baTEMPBuffer, 0x05);
-                        LoadTransmitData(baTEMPBuffer, (int)6);
+                        LoadTransmitData(baTEMPBuffer, 6);
                     }
                     else
                     {
@@ -1443,10 +1442,10 @@ namespace MR300_SWDL
                     break;
             }
 
-            iTotalBytesToTransfer = (int)6;
-            iBytesToTransferRemaining = (int)6;
-            iBytesToTransferPending = (int)6;
-            ReadEEPROM(uiParkAddress, (byte)6);
+            iTotalBytesToTransfer = 6;
+            iBytesToTransferRemaining = 6;
+            iBytesToTransferPending = 6;
+            ReadEEPROM(uiParkAddress, 6);
         }
 
         private void GetFlashType()
@@ -1457,9 +1456,9 @@ namespace MR300_SWDL
 
             // The flash type query has no payload: one command byte followed by its checksum.
             // Manufacturer and device IDs decide which erase layouts are allowed.
-            baTEMPBuffer[0] = (byte)0x07;
+            baTEMPBuffer[0] = 0x07;
             baTEMPBuffer[1] = CalculateFrameChecksum(baTEMPBuffer, 0x01);
-            LoadTransmitData(baTEMPBuffer, (int)0x02);
+            LoadTransmitData(baTEMPBuffer, 0x02);
         }
 
         /// <summary>
@@ -1475,8 +1474,8 @@ namespace MR300_SWDL
 
             // The length byte 5 means six payload bytes follow: the start and then the end
             // address, each 3 bytes high byte first.
-            baTEMPBuffer[0] = (byte)0x08;
-            baTEMPBuffer[1] = (byte)0x05;
+            baTEMPBuffer[0] = 0x08;
+            baTEMPBuffer[1] = 0x05;
             baTEMPBuffer[2] = (byte)(uiStartAddress >> 0x10);
             baTEMPBuffer[3] = (byte)(uiStartAddress >> 0x8);
             baTEMPBuffer[4] = (byte)(uiStartAddress >> 0x0);
@@ -1484,7 +1483,7 @@ namespace MR300_SWDL
             baTEMPBuffer[6] = (byte)(uiEndAddress >> 0x8);
             baTEMPBuffer[7] = (byte)(uiEndAddress >> 0x0);
             baTEMPBuffer[8] = CalculateFrameChecksum(baTEMPBuffer, 0x08);
-            LoadTransmitData(baTEMPBuffer, (int)0x09);
+            LoadTransmitData(baTEMPBuffer, 0x09);
         }
 
         /// <summary>
@@ -1495,7 +1494,7 @@ namespace MR300_SWDL
             iTotalBytesToTransfer = 0x05;
             iBytesToTransferRemaining = 0x05;
             iBytesToTransferPending = 0x05;
-            ReadEEPROM(65, (byte)0x05);
+            ReadEEPROM(65, 0x05);
         }
 
         private void GetRadioRegionalSetting()
@@ -1520,43 +1519,43 @@ namespace MR300_SWDL
 				        break;
 		        }
 
-                iTotalBytesToTransfer = (int)1;
-                iBytesToTransferRemaining = (int)1;
-                iBytesToTransferPending = (int)1;
-		        ReadEEPROM( uiRadioAddress, (byte)1 );
+                iTotalBytesToTransfer = 1;
+                iBytesToTransferRemaining = 1;
+                iBytesToTransferPending = 1;
+		        ReadEEPROM( uiRadioAddress, 1 );
         }
 
         private void GetSelectedSystem()
         {
-                iTotalBytesToTransfer = (int)1;
-                iBytesToTransferRemaining = (int)1;
-                iBytesToTransferPending = (int)1;
+                iTotalBytesToTransfer = 1;
+                iBytesToTransferRemaining = 1;
+                iBytesToTransferPending = 1;
 	            // The selected system is one EEPROM byte at address 665. GetRadioRegionalSetting
 	            // uses it next.
-	            ReadEEPROM( 665, (byte)1 );
+	            ReadEEPROM( 665, 1 );
         }
 
         private void GetAddressOfSoftwareVersionTable()
         {
-            iTotalBytesToTransfer = (int)4;
-            iBytesToTransferRemaining = (int)4;
-            iBytesToTransferPending = (int)4;
+            iTotalBytesToTransfer = 4;
+            iBytesToTransferRemaining = 4;
+            iBytesToTransferPending = 4;
             // The software version table's address is itself stored at 0x88010, so GET_ADDRESS
             // must run before GET_VERSION.
-            ReadFlash((UInt32)0x88010, (UInt32)4);
+            ReadFlash(0x88010, 4);
         }
 
         private void GetSoftwareVersionTable()
         {
-            iTotalBytesToTransfer = (int)29;
-            iBytesToTransferRemaining = (int)29;
-            iBytesToTransferPending = (int)29;
-            ReadFlash(uiAddrOfSoftwareVersTblInFlash, (UInt32)29);
+            iTotalBytesToTransfer = 29;
+            iBytesToTransferRemaining = 29;
+            iBytesToTransferPending = 29;
+            ReadFlash(uiAddrOfSoftwareVersTblInFlash, 29);
         }
 
         private void LoadTransmitData(byte[] ptrData, Int32 iSize)
         {
-            Array.Copy(ptrData, 0, baTXBuffer, 0, (Int32)iSize);
+            Array.Copy(ptrData, 0, baTXBuffer, 0, iSize);
             iTXDataSize = iSize;
         }
 
@@ -1817,13 +1816,13 @@ namespace MR300_SWDL
                 case eManagerState.eDATA_LINK_MANAGER_DEFAULT:
                     // On 0xC0 the port moves from the 38400 baud used in DEFAULT state to 57600.
                     // The 0xC0 is then echoed back to the handset.
-                    if (MsgCodeFromReceivedMsg == (byte)0xC0)
+                    if (MsgCodeFromReceivedMsg == 0xC0)
                     {
                         ((SerialPort)DataSender).BaudRate = 57600;
                         ((SerialPort)DataSender).DataBits = 8;
                         ((SerialPort)DataSender).StopBits = StopBits.One;
 
-                        baTEMPBuffer[0] = (byte)0xC0;
+                        baTEMPBuffer[0] = 0xC0;
                         ((SerialPort)DataSender).Write(baTEMPBuffer, 0, 1);
 
 
@@ -1851,7 +1850,7 @@ namespace MR300_SWDL
                     }
                     else
                     {
-                        sMsgRXError = "LinkInitialization : Unknown RX data built up = " + (Int32)iMessageByteCount + " bytes : ";
+                        sMsgRXError = "LinkInitialization : Unknown RX data built up = " + iMessageByteCount + " bytes : ";
 
                         for (i = 0; i < iMessageByteCount; ++i)
                         {
@@ -1931,7 +1930,7 @@ namespace MR300_SWDL
                                 GlobalObjects.GlobalLogger.Log_Debug("A Command message failed. Retrying...");
                             }
                         }
-                        else if (MsgCodeFromReceivedMsg == (byte)0x15) // NACK means Handset says checksum is bad.
+                        else if (MsgCodeFromReceivedMsg == 0x15) // NACK means Handset says checksum is bad.
                         {
                             if (iNACK_Counter == 3)
                             {
@@ -1953,7 +1952,7 @@ namespace MR300_SWDL
                     // Every command is first answered with a single ACK byte. The framed reply is
                     // only checked after that ACK has arrived, in WAIT_ACKNOWLEDGE state.
                     case eCommandTXState.eDATA_LINK_MANAGER_TX_CMD_DEFAULT:
-                        if (MsgCodeFromReceivedMsg == (byte)0x06) // The format is supposed to be 1 byte long and should read 'ACK'
+                        if (MsgCodeFromReceivedMsg == 0x06) // The format is supposed to be 1 byte long and should read 'ACK'
                         {
                             SetCommandTransmissionState(eCommandTXState.eDATA_LINK_MANAGER_TX_CMD_WAIT_ACKNOWLEDGE);
                         }
@@ -1983,13 +1982,13 @@ namespace MR300_SWDL
         {
             // The length byte 2 means three payload bytes follow: the 2 byte address, high byte
             // first, and the byte count minus one.
-            baTEMPBuffer[0] = (byte)0x31;
-            baTEMPBuffer[1] = (byte)0x02;
+            baTEMPBuffer[0] = 0x31;
+            baTEMPBuffer[1] = 0x02;
             baTEMPBuffer[2] = (byte)(uiAddress >> 0x8);
             baTEMPBuffer[3] = (byte)(uiAddress >> 0x0);
             baTEMPBuffer[4] = (byte)(byteSize - 1);
             baTEMPBuffer[5] = CalculateFrameChecksum(baTEMPBuffer, 0x05);
-            LoadTransmitData(baTEMPBuffer, (int)0x06);
+            LoadTransmitData(baTEMPBuffer, 0x06);
         }
 
         // Reads uiSize (1 to 256) flash bytes from uiAddress. The reply is
@@ -1998,14 +1997,14 @@ namespace MR300_SWDL
         {
             // The length byte 3 means four payload bytes follow: the 3 byte address, high byte
             // first, and the byte count minus one.
-            baTEMPBuffer[0] = (byte)0x01;
-            baTEMPBuffer[1] = (byte)0x03;
+            baTEMPBuffer[0] = 0x01;
+            baTEMPBuffer[1] = 0x03;
             baTEMPBuffer[2] = (byte)(uiAddress >> 0x10);
             baTEMPBuffer[3] = (byte)(uiAddress >> 0x8);
             baTEMPBuffer[4] = (byte)(uiAddress >> 0x0);
             baTEMPBuffer[5] = (byte)(uiSize - 1);
             baTEMPBuffer[6] = CalculateFrameChecksum(baTEMPBuffer, 0x06);
-            LoadTransmitData(baTEMPBuffer, (int)0x07);
+            LoadTransmitData(baTEMPBuffer, 0x07);
         }
 
         /// <summary>
@@ -2070,7 +2069,7 @@ namespace MR300_SWDL
         {
             try
             {
-                baTEMPBuffer[0] = (byte)0x06;
+                baTEMPBuffer[0] = 0x06;
 
                 if (ASerialPort != null)
                 {
@@ -2095,7 +2094,7 @@ namespace MR300_SWDL
         {
             try
             {
-                baTEMPBuffer[0] = (byte)0x15;
+                baTEMPBuffer[0] = 0x15;
 
                 if (ASerialPort != null)
                 {
@@ -2120,24 +2119,24 @@ namespace MR300_SWDL
         {
             // This fixed frame is sent while waiting for the handset's 0xC0 handshake in DEFAULT
             // state.
-            baTEMPBuffer[0] = (byte)0xAA;
-            baTEMPBuffer[1] = (byte)0x03;
-            baTEMPBuffer[2] = (byte)0x02;
-            baTEMPBuffer[3] = (byte)0x07;
-            baTEMPBuffer[4] = (byte)0xA0;
-            baTEMPBuffer[5] = (byte)0xE3;
-            baTEMPBuffer[6] = (byte)0x04;
-            baTEMPBuffer[7] = (byte)0x00;
-            baTEMPBuffer[8] = (byte)0x90;
-            baTEMPBuffer[9] = (byte)0xE5;
-            baTEMPBuffer[10] = (byte)0x10;
-            baTEMPBuffer[11] = (byte)0xFF;
-            baTEMPBuffer[12] = (byte)0x2F;
-            baTEMPBuffer[13] = (byte)0xE1;
-            baTEMPBuffer[14] = (byte)0xD1;
-            baTEMPBuffer[15] = (byte)0x05;
-            baTEMPBuffer[16] = (byte)0x00;
-            baTEMPBuffer[17] = (byte)0x00;
+            baTEMPBuffer[0] = 0xAA;
+            baTEMPBuffer[1] = 0x03;
+            baTEMPBuffer[2] = 0x02;
+            baTEMPBuffer[3] = 0x07;
+            baTEMPBuffer[4] = 0xA0;
+            baTEMPBuffer[5] = 0xE3;
+            baTEMPBuffer[6] = 0x04;
+            baTEMPBuffer[7] = 0x00;
+            baTEMPBuffer[8] = 0x90;
+            baTEMPBuffer[9] = 0xE5;
+            baTEMPBuffer[10] = 0x10;
+            baTEMPBuffer[11] = 0xFF;
+            baTEMPBuffer[12] = 0x2F;
+            baTEMPBuffer[13] = 0xE1;
+            baTEMPBuffer[14] = 0xD1;
+            baTEMPBuffer[15] = 0x05;
+            baTEMPBuffer[16] = 0x00;
+            baTEMPBuffer[17] = 0x00;
             LoadTransmitData(baTEMPBuffer, 18);
             TransmitData();
         }
@@ -2271,8 +2270,8 @@ namespace MR300_SWDL
                 // These values define the success and failure reply codes expected for this
                 // command. For a command starting with 0x04, success is 0x04 and failure is 0x14.
                 // They are set even when the port is null.
-                i_MSG_TX_OK = (int)baDataBuffer[0];
-                i_MSG_TX_KO = (int)baDataBuffer[0] + 0x10;
+                i_MSG_TX_OK = baDataBuffer[0];
+                i_MSG_TX_KO = baDataBuffer[0] + 0x10;
             }
             catch (System.ArgumentNullException)
             {
@@ -2317,13 +2316,11 @@ namespace MR300_SWDL
         private void UpdateByteCounters()
         {
             int iBytesXferred;
-            int iTotal;
 
             iBytesXferred = iBytesTransferred + iBytesToTransferPending;
             iBytesTransferred = iBytesXferred;
-            iTotal = iTotalBytesToTransfer;
 
-            if (iBytesXferred == iTotal)
+            if (iBytesXferred == iTotalBytesToTransfer)
             {
                 switch (CurrentDownloadType)
                 {
@@ -3082,7 +3079,7 @@ namespace MR300_SWDL
         {
             // The length byte is the payload size minus one: the 2 byte address, high byte first,
             // and the data.
-            baTEMPBuffer[0] = (byte)0x30;
+            baTEMPBuffer[0] = 0x30;
             baTEMPBuffer[1] = (byte)(byteSize + 1);
             baTEMPBuffer[2] = (byte)(uiAddress >> 0x8);
             baTEMPBuffer[3] = (byte)(uiAddress >> 0x0);
@@ -3097,7 +3094,7 @@ namespace MR300_SWDL
         {
             // Unlike the other commands, the length byte is the data size minus one, without the
             // 3 byte address (high byte first) that comes before the data: 3 + 256 would not fit.
-            baTEMPBuffer[0] = (byte)0x02;
+            baTEMPBuffer[0] = 0x02;
             baTEMPBuffer[1] = (byte)(uiSize - 1);
             baTEMPBuffer[2] = (byte)(uiAddress >> 0x10);
             baTEMPBuffer[3] = (byte)(uiAddress >> 0x8);
@@ -3107,111 +3104,111 @@ namespace MR300_SWDL
             LoadTransmitData(baTEMPBuffer, (int)uiSize + 6);
         }
 
-        protected void raise_OnLinkManagerReadHandsetDataCompleteEvent(Object value0, ReadHandsetDataEventArgs value1)
+        protected void raise_OnLinkManagerReadHandsetDataCompleteEvent(Object Sender, ReadHandsetDataEventArgs e)
         {
             SerialLinkManager.OnReadHandsetDataComplete handler = OnLinkManagerReadHandsetDataCompleteEvent;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(Sender, e);
             }
         }
 
-        protected void raise_OnLinkManagerNoComs_ResetLinkManager(Object value0, String sMessage)
+        protected void raise_OnLinkManagerNoComs_ResetLinkManager(Object Sender, String sMessage)
         {
             SerialLinkManager.OnNoComs_ResetLinkManager handler = OnLinkManagerNoComs_ResetLinkManager;
             if (handler != null)
             {
-                handler(value0, sMessage);
+                handler(Sender, sMessage);
             }
         }
 
-        protected void raise_OnLinkManagerCurrentOperationStatusEvent(Object value0, eHandsetOperationStatus value1)
+        protected void raise_OnLinkManagerCurrentOperationStatusEvent(Object Sender, eHandsetOperationStatus CurrentStatus)
         {
             SerialLinkManager.OnCurrentOperationStatus handler = OnLinkManagerCurrentOperationStatusEvent;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(Sender, CurrentStatus);
             }
         }
 
-        protected void raise_OnLinkManagerHandsetConnectionStatusEvent(Object value0, eHandsetConnectionStatus value1, eHandsetType value2)
+        protected void raise_OnLinkManagerHandsetConnectionStatusEvent(Object Sender, eHandsetConnectionStatus ConnectionStatus, eHandsetType ConnectedHandsetType)
         {
             SerialLinkManager.OnHandsetConnectionStatus handler = OnLinkManagerHandsetConnectionStatusEvent;
             if (handler != null)
             {
-                handler(value0, value1, value2);
+                handler(Sender, ConnectionStatus, ConnectedHandsetType);
             }
         }
 
-        protected void raise_OnLinkManagerAllOperationsCompleteEvent(Object value0)
+        protected void raise_OnLinkManagerAllOperationsCompleteEvent(Object Sender)
         {
             SerialLinkManager.OnAllOperationsComplete handler = OnLinkManagerAllOperationsCompleteEvent;
             if (handler != null)
             {
-                handler(value0);
+                handler(Sender);
             }
         }
 
-        protected void raise_OnLinkManagerSoftwareDownloadStatusEvent(int value0, int value1, String value2)
+        protected void raise_OnLinkManagerSoftwareDownloadStatusEvent(int iProgressMax, int iProgress, String sMessage)
         {
             SerialLinkManager.OnSoftwareDownloadStatus handler = OnLinkManagerSoftwareDownloadStatusEvent;
             if (handler != null)
             {
-                handler(value0, value1, value2);
+                handler(iProgressMax, iProgress, sMessage);
             }
         }
 
-        protected void raise_OnLinkManagerLogoDownloadStatusEvent(int value0, int value1)
+        protected void raise_OnLinkManagerLogoDownloadStatusEvent(int iProgressMax, int iProgress)
         {
             SerialLinkManager.OnLogoDownloadStatus handler = OnLinkManagerLogoDownloadStatusEvent;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(iProgressMax, iProgress);
             }
         }
 
-        protected void raise_OnLinkManagerPARKDownloadStatusEvent(int value0, int value1)
+        protected void raise_OnLinkManagerPARKDownloadStatusEvent(int iProgressMax, int iProgress)
         {
             SerialLinkManager.OnPARKDownloadStatus handler = OnLinkManagerPARKDownloadStatusEvent;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(iProgressMax, iProgress);
             }
         }
 
-        protected void raise_OnLinkManagerReadPARKCompleteEvent(UInt64 value0, UInt64 value1, UInt64 value2, UInt64 value3, UInt64 value4)
+        protected void raise_OnLinkManagerReadPARKCompleteEvent(UInt64 PARK1, UInt64 PARK2, UInt64 PARK3, UInt64 PARK4, UInt64 PARK5)
         {
             SerialLinkManager.OnReadPARKComplete handler = OnLinkManagerReadPARKCompleteEvent;
             if (handler != null)
             {
-                handler(value0, value1, value2, value3, value4);
+                handler(PARK1, PARK2, PARK3, PARK4, PARK5);
             }
         }
 
-        protected void raise_OnLinkManagerMemoryDumpToScreenCompleteEvent(Object value0, byte[] value1, UInt16 value2, UInt32 value3)
+        protected void raise_OnLinkManagerMemoryDumpToScreenCompleteEvent(Object Sender, byte[] baScreenData, UInt16 Length, UInt32 uiStartFlashAddress)
         {
             SerialLinkManager.OnMemoryDumpToScreenComplete handler = OnLinkManagerMemoryDumpToScreenCompleteEvent;
             if (handler != null)
             {
-                handler(value0, value1, value2, value3);
+                handler(Sender, baScreenData, Length, uiStartFlashAddress);
             }
         }
 
-        protected void raise_OnLinkManagerMemoryDumpToFileStatusEvent(Object value0, byte[] value1, UInt16 value2, UInt32 value3, UInt32 value4)
+        protected void raise_OnLinkManagerMemoryDumpToFileStatusEvent(Object Sender, byte[] baFileData, UInt16 Length, UInt32 uiBytesDownloaded, UInt32 uiTotalBytesToDownload)
         {
             SerialLinkManager.OnMemoryDumpToFileStatus handler = OnLinkManagerMemoryDumpToFileStatusEvent;
             if (handler != null)
             {
-                handler(value0, value1, value2, value3, value4);
+                handler(Sender, baFileData, Length, uiBytesDownloaded, uiTotalBytesToDownload);
             }
         }
 
-        protected void raise_OnLinkManagerWriteFlashMemoryStatusEvent(Object value0, bool value1)
+        protected void raise_OnLinkManagerWriteFlashMemoryStatusEvent(Object Sender, bool bComplete)
         {
             SerialLinkManager.OnWriteFlashMemoryStatus handler = OnLinkManagerWriteFlashMemoryStatusEvent;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(Sender, bComplete);
             }
         }
 
