@@ -27,17 +27,17 @@ namespace MR300_SWDL
 		// Methods
 		public ParameterADVANCEDUpgradeControl()
 		{
-			bool flag = false;
+			bool bInitialized = false;
 			try
 			{
 				this.InitializeComponent();
-				flag = true;
+				bInitialized = true;
 			}
 			finally
 			{
 				// If InitializeComponent throws, the partly built control is disposed before the
 				// exception propagates.
-				if (!flag)
+				if (!bInitialized)
 				{
 					base.Dispose(true);
 				}
@@ -47,43 +47,43 @@ namespace MR300_SWDL
 		private void Update_AdvancedUpgrade_Status()
 		{
 			// Without a parent panel there is no status box, so nothing is written.
-			if ((ParameterSetupControl)(object)this.Parent != null)
+			if ((ParameterSetupControl)this.Parent != null)
 			{
-				((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Clear();
+				((ParameterSetupControl)this.Parent).rtbCurrentValue.Clear();
 				if (this.cbEnableAdvancedFns.Checked)
 				{
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Text = "ADVANCED FUNCTIONS ENABLED.";
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.Text = "ADVANCED FUNCTIONS ENABLED.";
 				}
 				else
 				{
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Text = "ADVANCED FUNCTIONS DISABLED.";
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.Text = "ADVANCED FUNCTIONS DISABLED.";
 				}
 			}
 		}
 
 		private void Update_Password_Status(bool bPasswordChanged)
 		{
-			if ((ParameterSetupControl)(object)this.Parent != null)
+			if ((ParameterSetupControl)this.Parent != null)
 			{
 				if (bPasswordChanged)
 				{
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Clear();
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Text = "PASSWORD HAS BEEN CHANGED.\n\n";
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.Clear();
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.Text = "PASSWORD HAS BEEN CHANGED.\n\n";
 					// Find selects only the heading text, so the bold font applies to it and not
 					// to the trailing blank lines.
-					Font font = new Font(((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Font.FontFamily, ((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Font.Size, FontStyle.Bold);
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Find("PASSWORD HAS BEEN CHANGED.", RichTextBoxFinds.MatchCase);
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.SelectionFont = font;
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.DeselectAll();
+					Font font = new Font(((ParameterSetupControl)this.Parent).rtbCurrentValue.Font.FontFamily, ((ParameterSetupControl)this.Parent).rtbCurrentValue.Font.Size, FontStyle.Bold);
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.Find("PASSWORD HAS BEEN CHANGED.", RichTextBoxFinds.MatchCase);
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.SelectionFont = font;
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.DeselectAll();
 				}
 				else
 				{
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Clear();
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Text = "PASSWORD HAS NOT BEEN CHANGED.\n\n";
-					Font font = new Font(((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Font.FontFamily, ((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Font.Size, FontStyle.Bold);
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Find("PASSWORD HAS NOT BEEN CHANGED.", RichTextBoxFinds.MatchCase);
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.SelectionFont = font;
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.DeselectAll();
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.Clear();
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.Text = "PASSWORD HAS NOT BEEN CHANGED.\n\n";
+					Font font = new Font(((ParameterSetupControl)this.Parent).rtbCurrentValue.Font.FontFamily, ((ParameterSetupControl)this.Parent).rtbCurrentValue.Font.Size, FontStyle.Bold);
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.Find("PASSWORD HAS NOT BEEN CHANGED.", RichTextBoxFinds.MatchCase);
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.SelectionFont = font;
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.DeselectAll();
 				}
 			}
 		}
@@ -93,7 +93,7 @@ namespace MR300_SWDL
 			Container container = this.components;
 			if (container != null)
 			{
-				((IDisposable)container).Dispose();
+				container.Dispose();
 			}
 		}
 
@@ -296,7 +296,7 @@ namespace MR300_SWDL
 		private void cbEnableAdvancedFns_CheckedChanged(object sender, EventArgs e)
 		{
 			// The menu lives on the form that holds this panel's parent.
-			Form1 form1 = (Form1)(object)this.Parent.Parent;
+			Form1 form1 = (Form1)this.Parent.Parent;
 			if (form1 != null)
 			{
 				form1.advancedFunctionsToolStripMenuItem.Visible = this.cbEnableAdvancedFns.Checked;

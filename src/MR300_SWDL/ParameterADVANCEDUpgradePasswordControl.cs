@@ -19,16 +19,16 @@ namespace MR300_SWDL
 		// Methods
 		public ParameterADVANCEDUpgradePasswordControl()
 		{
-			bool flag = false;
+			bool bInitialized = false;
 			try
 			{
 				this.InitializeComponent();
-				flag = true;
+				bInitialized = true;
 			}
 			finally
 			{
 				// If InitializeComponent throws, the partly built control is disposed.
-				if (!flag)
+				if (!bInitialized)
 				{
 					base.Dispose(true);
 				}
@@ -40,7 +40,7 @@ namespace MR300_SWDL
 			Container container = this.components;
 			if (container != null)
 			{
-				((IDisposable)container).Dispose();
+				container.Dispose();
 			}
 		}
 
@@ -106,10 +106,10 @@ namespace MR300_SWDL
 			// earlier visit do not carry over.
 			if (Module1.CheckPassword(this.tbPassword.Text))
 			{
-				((ParameterSetupControl)(object)this.Parent).DisplayUserControl(((ParameterSetupControl)(object)this.Parent).ParameterADVANCEDUpgradeControl1);
-				((ParameterSetupControl)(object)this.Parent).ParameterADVANCEDUpgradeControl1.tbConfirm.Clear();
-				((ParameterSetupControl)(object)this.Parent).ParameterADVANCEDUpgradeControl1.tbNew.Clear();
-				((ParameterSetupControl)(object)this.Parent).ParameterADVANCEDUpgradeControl1.tbOld.Clear();
+				((ParameterSetupControl)this.Parent).DisplayUserControl(((ParameterSetupControl)this.Parent).ParameterADVANCEDUpgradeControl1);
+				((ParameterSetupControl)this.Parent).ParameterADVANCEDUpgradeControl1.tbConfirm.Clear();
+				((ParameterSetupControl)this.Parent).ParameterADVANCEDUpgradeControl1.tbNew.Clear();
+				((ParameterSetupControl)this.Parent).ParameterADVANCEDUpgradeControl1.tbOld.Clear();
 			}
 			else
 			{
@@ -128,9 +128,9 @@ namespace MR300_SWDL
 			if (base.Visible)
 			{
 				this.tbPassword.Text = "";
-				if ((ParameterSetupControl)(object)this.Parent != null)
+				if ((ParameterSetupControl)this.Parent != null)
 				{
-					((ParameterSetupControl)(object)this.Parent).rtbCurrentValue.Clear();
+					((ParameterSetupControl)this.Parent).rtbCurrentValue.Clear();
 				}
 			}
 		}

@@ -208,8 +208,8 @@ namespace MR300_SWDL
         // unchanged, so it is only meaningful while bDoPARKReplace is set.
         this.CurrentPARK_SearchAndReplace_Information.bDoPARKReplace[0]=false;
         this.CurrentPARK_SearchAndReplace_Information.bDeleteItem[0]=false;
-        CurrentPARK_SearchAndReplace_Information.uiSearchValue[0] = (UInt64)0;
-        CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[0] = (UInt64)0;
+        CurrentPARK_SearchAndReplace_Information.uiSearchValue[0] = 0;
+        CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[0] = 0;
       }
 
       if ((this.tbReplacePARK2.Text.Trim()!="" && this.tbPLIPARK2.Text.Trim()!="" && this.tbFindPARK2.Text.Trim()!="" && this.tbReplacePARK2.Text.Trim()!=this.tbFindPARK2.Text.Trim()) || (cbDelPARK2.Checked && this.tbFindPARK2.Text.Trim()!=""))
@@ -234,8 +234,8 @@ namespace MR300_SWDL
       {
         this.CurrentPARK_SearchAndReplace_Information.bDoPARKReplace[1]=false;
         this.CurrentPARK_SearchAndReplace_Information.bDeleteItem[1]=false;
-        CurrentPARK_SearchAndReplace_Information.uiSearchValue[1] = (UInt64)0;
-        CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[1] = (UInt64)0;
+        CurrentPARK_SearchAndReplace_Information.uiSearchValue[1] = 0;
+        CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[1] = 0;
       }
 
       if ((this.tbReplacePARK3.Text.Trim()!="" && this.tbPLIPARK3.Text.Trim()!="" && this.tbFindPARK3.Text.Trim()!="" && this.tbReplacePARK3.Text.Trim()!=this.tbFindPARK3.Text.Trim()) || (cbDelPARK3.Checked && this.tbFindPARK3.Text.Trim()!=""))
@@ -259,8 +259,8 @@ namespace MR300_SWDL
       {
         this.CurrentPARK_SearchAndReplace_Information.bDoPARKReplace[2]=false;
         this.CurrentPARK_SearchAndReplace_Information.bDeleteItem[2]=false;
-        CurrentPARK_SearchAndReplace_Information.uiSearchValue[2] = (UInt64)0;
-        CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[2] = (UInt64)0;
+        CurrentPARK_SearchAndReplace_Information.uiSearchValue[2] = 0;
+        CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[2] = 0;
       }
 
       if ((this.tbReplacePARK4.Text.Trim()!="" && this.tbPLIPARK4.Text.Trim()!="" && this.tbFindPARK4.Text.Trim()!="" && this.tbReplacePARK4.Text.Trim()!=this.tbFindPARK4.Text.Trim()) || (cbDelPARK4.Checked && this.tbFindPARK4.Text.Trim()!=""))
@@ -284,8 +284,8 @@ namespace MR300_SWDL
       {
         this.CurrentPARK_SearchAndReplace_Information.bDoPARKReplace[3]=false;
         this.CurrentPARK_SearchAndReplace_Information.bDeleteItem[3]=false;
-        CurrentPARK_SearchAndReplace_Information.uiSearchValue[3] = (UInt64)0;
-        CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[3] = (UInt64)0;
+        CurrentPARK_SearchAndReplace_Information.uiSearchValue[3] = 0;
+        CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[3] = 0;
       }
 
       if ((this.tbReplacePARK5.Text.Trim()!="" && this.tbPLIPARK5.Text.Trim()!="" && this.tbFindPARK5.Text.Trim()!="" && this.tbReplacePARK5.Text.Trim()!=this.tbFindPARK5.Text.Trim()) || (cbDelPARK5.Checked && this.tbFindPARK5.Text.Trim()!=""))
@@ -309,8 +309,8 @@ namespace MR300_SWDL
       {
         this.CurrentPARK_SearchAndReplace_Information.bDoPARKReplace[4]=false;
         this.CurrentPARK_SearchAndReplace_Information.bDeleteItem[4]=false;
-        CurrentPARK_SearchAndReplace_Information.uiSearchValue[4] = (UInt64)0;
-        CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[4] = (UInt64)0;
+        CurrentPARK_SearchAndReplace_Information.uiSearchValue[4] = 0;
+        CurrentPARK_SearchAndReplace_Information.uiNewPARKValue[4] = 0;
       }
     }
 
@@ -1123,19 +1123,19 @@ namespace MR300_SWDL
 
         private void Validate_PARK(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            string strMsg = ((TextBox)sender).Text;
+            string strEntry = ((TextBox)sender).Text;
             // Under Mono a closing form validates every control, those on hidden pages too: only an
             // entry on the page being shown is checked.
             if (!((TextBox)sender).Visible)
                 return;
-            if (strMsg != "")
+            if (strEntry != "")
             {
                 try
                 {
                     // The parse is only a format check, and its result is discarded. Eleven octal
                     // digits fit within UInt64, so with MaxLength 11 only bad digits can fail
                     // here.
-                    UInt64 ui64ParkValue = Convert.ToUInt64(strMsg, 8);    // "8" is octal (base 8)
+                    UInt64 ui64ParkValue = Convert.ToUInt64(strEntry, 8);    // "8" is octal (base 8)
                 }
                 catch (Exception)
                 {
@@ -1149,10 +1149,10 @@ namespace MR300_SWDL
                      (sender == this.tbFindPARK4) ||
                      (sender == this.tbFindPARK5))
             {
-                string strMsg1 = "(CODE W009) Blank strings not allowed.";
+                string strMsg = "(CODE W009) Blank strings not allowed.";
                 System.Console.Beep();
                 Module1.MessageBeep(128); // MB_WARNING
-                MessageBox.Show(strMsg1, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMsg, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 e.Cancel = true;
             }
         }
