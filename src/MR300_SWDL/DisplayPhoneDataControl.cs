@@ -53,21 +53,21 @@ namespace MR300_SWDL
             richTextBox1.Text += "\n  ";
             // A bold copy of the current family and size, so the headings match the body text
             // apart from weight.
-            Font CurrentFont = new Font(richTextBox1.Font.FontFamily, richTextBox1.Font.Size, FontStyle.Bold);
+            Font BoldFont = new Font(richTextBox1.Font.FontFamily, richTextBox1.Font.Size, FontStyle.Bold);
 
             // Find selects the first case-sensitive match of each heading, and the bold font is
             // applied to that selection; heading text must therefore stay unique and unchanged in
             // both places.
             richTextBox1.Find("HARDWARE IDENTIFICATION", RichTextBoxFinds.MatchCase);
-            this.richTextBox1.SelectionFont = CurrentFont;
+            this.richTextBox1.SelectionFont = BoldFont;
             richTextBox1.Find("SOFTWARE IDENTIFICATION", RichTextBoxFinds.MatchCase);
-            this.richTextBox1.SelectionFont = CurrentFont;
+            this.richTextBox1.SelectionFont = BoldFont;
             richTextBox1.Find("CHECKSUMS", RichTextBoxFinds.MatchCase);
-            this.richTextBox1.SelectionFont = CurrentFont;
+            this.richTextBox1.SelectionFont = BoldFont;
             richTextBox1.Find("CURRENT REGIONAL SETTING", RichTextBoxFinds.MatchCase);
-            this.richTextBox1.SelectionFont = CurrentFont;
+            this.richTextBox1.SelectionFont = BoldFont;
             richTextBox1.Find("PHONE PARKs", RichTextBoxFinds.MatchCase);
-            this.richTextBox1.SelectionFont = CurrentFont;
+            this.richTextBox1.SelectionFont = BoldFont;
 
             richTextBox1.DeselectAll();
         }

@@ -121,11 +121,7 @@ namespace MR300_SWDL
                 this.rtbMemDump.SelectionStart = iIndexOfHighlightLocation;
                 this.rtbMemDump.SelectionLength = iHighlightLength;
 
-                System.Drawing.Color color = new Color();
-
-                color = Color.Red;
-
-                this.rtbMemDump.SelectionColor = color;
+                this.rtbMemDump.SelectionColor = Color.Red;
             }
             
             this.rtbMemDump.Visible = true;

@@ -205,10 +205,8 @@ namespace MR300_SWDL
 			((Form1)this.Parent.Parent).SaveUserSelectedFLASHMemoryAddresses(startAddress, endAddress, dataSize);
 
 			rtbAddressValues.Text = "Flash start address  : 0x" + uiDataStartAddress_calc.ToString("X") + "\n";
-			dataSize = uiDataSize;
 			rtbAddressValues.Text += "Size of Data            : 0x" + dataSize.ToString("X") +
 									" (" + dataSize.ToString() +") bytes.\n";
-			endAddress = uiDataEndAddress_calc;
 			rtbAddressValues.Text += "Flash stop address  : 0x" + uiDataEndAddress_calc.ToString("X");
 		}
 
@@ -550,7 +548,7 @@ namespace MR300_SWDL
 		private void txtbxOffset_TextChanged(object sender, System.EventArgs e)
 		{
 			bool bTestOk = true;
-			ulong ul;
+			ulong ulNewOffset;
 			string sWarning = "Only positive numbers with hexadecimal characters allowed.";
 			try
 			{
@@ -559,18 +557,18 @@ namespace MR300_SWDL
 				{
 					// The "0x" prefix is accepted by Convert with base 16; a leading minus or
 					// non-hex text throws and is reported as a warning instead of being stored.
-					ul = Convert.ToUInt64("0x" + ((TextBox)sender).Text, 16/*hex base*/);
+					ulNewOffset = Convert.ToUInt64("0x" + ((TextBox)sender).Text, 16/*hex base*/);
 					// Offset must stay inside the chosen sector, so valid values run from 0 to
 					// sector size minus 1. With no sector picked the limit is 0, so every
 					// non-empty offset is refused.
-					if(ul >= uiMaxSectorOffsetSize)
+					if(ulNewOffset >= uiMaxSectorOffsetSize)
 					{
 						bTestOk = false;
 						sWarning = "Select an offset less than the current sector size (" + uiMaxSectorOffsetSize.ToString() + ").";
 					}
 					else
 					{
-						uiSectorOffset = (uint)ul;
+						uiSectorOffset = (uint)ulNewOffset;
 						Calculate_SaveAndDisplayAddressRange();
 						// Re-running the size check is needed because moving the offset shrinks
 						// the room left before the sector's end; without it a size that fit the
@@ -593,10 +591,10 @@ namespace MR300_SWDL
 			if(false == bTestOk)
 			{
 				//raise warning
-				string sFillSP1 = "(CODE W009) " + sWarning;
+				string sMessage = "(CODE W009) " + sWarning;
 				System.Console.Beep();
                 Module1.MessageBeep(128);
-				System.Windows.Forms.MessageBox.Show(sFillSP1, "* WARNING *",
+				System.Windows.Forms.MessageBox.Show(sMessage, "* WARNING *",
 													MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				((TextBox)sender).Focus();
 			}
@@ -606,7 +604,7 @@ namespace MR300_SWDL
 		private void txtbxSize_TextChanged(object sender, System.EventArgs e)
 		{
 			string sNewSizeText;
-			uint ul;
+			uint uiNewSize;
 			bool bTestOk = true;
 			
 			//relative max size: up to the end of the selected sector
@@ -622,8 +620,8 @@ namespace MR300_SWDL
 				{
 					// Size is parsed as decimal while the offset box is parsed as hex; a negative
 					// or non-numeric entry throws and ends in the warning.
-					ul = Convert.ToUInt32(sNewSizeText);
-					if(ul >= uiMaxSizeOfSelectedArray)
+					uiNewSize = Convert.ToUInt32(sNewSizeText);
+					if(uiNewSize >= uiMaxSizeOfSelectedArray)
 					{
 						// A size at or above the cap is clamped to the cap, and writing it back to
 						// the box fires this handler again, which then takes the lower branch
@@ -634,7 +632,7 @@ namespace MR300_SWDL
 					}
 					else
 					{
-						uiDataSize = ul;
+						uiDataSize = uiNewSize;
 						Calculate_SaveAndDisplayAddressRange();
 					}
 				}
@@ -652,10 +650,10 @@ namespace MR300_SWDL
 			if(false == bTestOk)
 			{
 				//raise warning
-				string sFillSP1 = "(CODE W009) " + "Only positive sizes allowed.";
+				string sMessage = "(CODE W009) " + "Only positive sizes allowed.";
 				System.Console.Beep();
                 Module1.MessageBeep(128);
-				System.Windows.Forms.MessageBox.Show(sFillSP1, "* WARNING *",
+				System.Windows.Forms.MessageBox.Show(sMessage, "* WARNING *",
 													MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				((TextBox)sender).Focus();
 			}

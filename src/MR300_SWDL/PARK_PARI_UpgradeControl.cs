@@ -316,13 +316,13 @@ namespace MR300_SWDL
         /// </summary>
         private void btnDisableMultipleUpgrades_Click(object sender, System.EventArgs e)
         {
-            String s_GUI_Updater = "(CODE W008) Multiple downloads will end once this download completes.";
+            String sMessage = "(CODE W008) Multiple downloads will end once this download completes.";
 
             // Make vibrating KeyPad sound:
             System.Console.Beep();
             Module1.MessageBeep(0x00000080);
 
-            MessageBox.Show(s_GUI_Updater, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(sMessage, "* WARNING *", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((Form1)this.Parent).CommunicationsManager.SetFunctionType(eFunctionType.eNXP_DL_COMPLETE, ePhoneMultiplicity.SINGLE_PHONE);
                       
             this.btnAbort.Visible = false;
